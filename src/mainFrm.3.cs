@@ -1,0 +1,1031 @@
+using Excel_Import;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.IO.Ports;
+using System.Management;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace BulkSMSSender
+{
+	public partial class mainFrm : Form
+	{
+		public void change_listview_normal(int i)
+		{
+			// Sub-item colours and fonts only take effect while UseItemStyleForSubItems is false.
+			this.lstPhoneNumbers.Items[i].UseItemStyleForSubItems = false;
+			this.lstPhoneNumbers.Items[i].SubItems[1].ForeColor = Color.Black;
+			this.lstPhoneNumbers.Items[i].SubItems[0].Font = new Font("Arial", 8f, FontStyle.Regular);
+			this.lstPhoneNumbers.Items[i].SubItems[1].Font = new Font("Arial", 8f, FontStyle.Regular);
+		}
+
+		private void btnLoadValueFromFile_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "All Files(*.txt,*.log|*.txt;*.log";
+			openFileDialog.Multiselect = false;
+			if (openFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				try
+				{
+					ThreadStart threadStart = (ThreadStart)delegate()
+					{
+						this.loadnumber1(openFileDialog.FileName);
+					};
+					this.t1 = new Thread(threadStart);
+					this.t1.IsBackground = true;
+					this.t1.Start();
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		private void loadnumber1(string filename)
+		{
+			try
+			{
+				int num = 0;
+				StreamReader streamReader = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
+				string text = "";
+				text = streamReader.ReadLine();
+				int num2 = 0;
+				while (text != null)
+				{
+					try
+					{
+						this.groupBox1.Invoke(new MethodInvoker(delegate()
+						{
+							try
+							{
+								// Runs on the UI thread. The line goes into row vh of the selected
+								// field's column, offset by one because column 0 holds the phone
+								// numbers. vh is then advanced and stored in vars under the field
+								// name, so switching fields resumes at each field's own next row.
+								this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = text;
+								Dictionary<string, int> dictionary = this.vars;
+								string key = this.cmbFieldName.Text;
+								mainFrm mainFrm = this;
+								int num3 = mainFrm.vh + 1;
+								mainFrm.vh = num3;
+								dictionary[key] = num3;
+							}
+							catch
+							{
+							}
+						}));
+						// Counts lines read, not values written. Lines beyond the last row throw
+						// inside the Invoke and are dropped, but they still count here.
+						num2++;
+						num++;
+					}
+					catch
+					{
+					}
+					text = streamReader.ReadLine();
+				}
+				if (num == 0)
+				{
+					this.groupBox1.Invoke(new MethodInvoker(delegate()
+					{
+						this.groupBox13.Visible = false;
+					}));
+					MessageBox.Show("No content found in file.", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.ToString());
+			}
+		}
+
+		private void btnAddField_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				bool flag = false;
+				if (this.txtFieldname.Text.Length > 0)
+				{
+					ListView.ColumnHeaderCollection columns = this.lstPhoneNumbers.Columns;
+					int i = 0;
+					int num2;
+					while (i < columns.Count)
+					{
+						if (columns[i].Text == this.txtFieldname.Text)
+						{
+							flag = true;
+						}
+						num2 = i;
+						i = num2 + 1;
+					}
+					if (!flag)
+					{
+						this.lstPhoneNumbers.Columns.Add(this.txtFieldname.Text, this.txtFieldname.Text);
+						int index = this.lstPhoneNumbers.Columns.IndexOfKey(this.txtFieldname.Text);
+						try
+						{
+							// Rows may have fewer sub-items than the new column index, so this can
+							// throw part way through. The sub-items added below are what give
+							// every row a cell for the new column.
+							for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j = num2 + 1)
+							{
+								this.lstPhoneNumbers.Items[j].SubItems[index].Text = "";
+								num2 = j;
+							}
+						}
+						catch
+						{
+						}
+						// vars must hold the new key before SelectedIndex is set below. The
+						// SelectedIndexChanged handler reads vars[name] to reset vh to 0. Add
+						// throws if the key already exists, and the outer catch then skips the
+						// remaining steps.
+						this.vars.Add(this.txtFieldname.Text, 0);
+						foreach (object obj in this.lstPhoneNumbers.Items)
+						{
+							((ListViewItem)obj).SubItems.Add("");
+						}
+						this.cmbFieldName.Items.Add(this.txtFieldname.Text);
+						this.cmbFieldName.Text = this.txtFieldname.Text;
+						this.cmbFieldName.SelectedIndex = this.cmbFieldName.Items.Count - 1;
+						this.groupBox15.Enabled = true;
+						this.btnLoadValueFromFile.Enabled = true;
+						for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k = num2 + 1)
+						{
+							// "Message Preview" is not offered as a custom field.
+							if (!this.cmbCustomField.Items.Contains(this.lstPhoneNumbers.Columns[k].Text) && this.lstPhoneNumbers.Columns[k].Text != "Message Preview")
+							{
+								this.cmbCustomField.Items.Add(this.lstPhoneNumbers.Columns[k].Text);
+							}
+							num2 = k;
+						}
+						this.txtFieldname.Text = "";
+					}
+					else
+					{
+						MessageBox.Show("Field name is already exist", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					}
+				}
+				else
+				{
+					MessageBox.Show("Please enter the field name", "Bulk SMS Sender", MessageBoxButtons.OK);
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void btnDeleteField_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (this.cmbFieldName.Text == "Message Preview")
+				{
+					MessageBox.Show("Message Preview can not be deleted!");
+				}
+				else if (this.cmbFieldName.Text != "" || this.cmbFieldName.Text != "Select Column")
+				{
+					try
+					{
+						this.vars.Remove(this.cmbFieldName.Text);
+					}
+					catch
+					{
+					}
+					// The index is captured before the column is removed, because the key lookup
+					// fails afterwards. The same index is then used to remove each row's sub-item,
+					// which keeps cells aligned with headers.
+					int index = this.lstPhoneNumbers.Columns[this.cmbFieldName.Text].Index;
+					this.lstPhoneNumbers.Columns.RemoveByKey(this.cmbFieldName.Text);
+					foreach (object obj in this.lstPhoneNumbers.Items)
+					{
+						((ListViewItem)obj).SubItems.RemoveAt(index);
+					}
+					// Removing from cmbCustomField first matters. Removing the selected item from
+					// cmbFieldName changes cmbFieldName.Text.
+					this.cmbCustomField.Items.Remove(this.cmbFieldName.Text);
+					this.cmbFieldName.Items.Remove(this.cmbFieldName.Text);
+					if (this.cmbFieldName.Items.Count == 1)
+					{
+						this.cmbFieldName.SelectedIndex = 0;
+						this.groupBox15.Enabled = false;
+						this.btnLoadValueFromFile.Enabled = false;
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void btnInsertValueInField_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (this.cmbFieldName.SelectedIndex == -1)
+				{
+					return;
+				}
+				if (this.txtFieldValue.Text.Trim().Length > 0 && this.cmbFieldName.Text != "Select Column")
+				{
+					// Writes into the next unfilled row for this field, then advances the cursor.
+					// Past the last row, the index throws and the catch reports that there are not
+					// enough numbers. The cursor only moves after a successful write.
+					this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = this.txtFieldValue.Text;
+					Dictionary<string, int> dictionary = this.vars;
+					string key = this.cmbFieldName.Text;
+					mainFrm mainFrm = this;
+					int num = mainFrm.vh + 1;
+					mainFrm.vh = num;
+					dictionary[key] = num;
+					this.txtFieldValue.Text = "";
+					this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
+				}
+			}
+			catch
+			{
+				MessageBox.Show("There are not Sufficient Number", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+		}
+
+		private void btnCustomFeildDone_Click(object sender, EventArgs e)
+		{
+			this.panelFields.Hide();
+			this.tableLayoutPanel1.Enabled = true;
+		}
+
+		private void txtFieldname_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return)
+			{
+				try
+				{
+					bool flag = false;
+					if (this.txtFieldname.Text.Length > 0)
+					{
+						ListView.ColumnHeaderCollection columns = this.lstPhoneNumbers.Columns;
+						int i = 0;
+						int num2;
+						while (i < columns.Count)
+						{
+							if (columns[i].Text == this.txtFieldname.Text)
+							{
+								flag = true;
+							}
+							num2 = i;
+							i = num2 + 1;
+						}
+						if (!flag)
+						{
+							this.lstPhoneNumbers.Columns.Add(this.txtFieldname.Text, this.txtFieldname.Text);
+							int index = this.lstPhoneNumbers.Columns.IndexOfKey(this.txtFieldname.Text);
+							try
+							{
+								for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j = num2 + 1)
+								{
+									this.lstPhoneNumbers.Items[j].SubItems[index].Text = "";
+									num2 = j;
+								}
+							}
+							catch
+							{
+							}
+							this.vars.Add(this.txtFieldname.Text, 0);
+							foreach (object obj in this.lstPhoneNumbers.Items)
+							{
+								((ListViewItem)obj).SubItems.Add("");
+							}
+							this.cmbFieldName.Items.Add(this.txtFieldname.Text);
+							this.cmbFieldName.Text = this.txtFieldname.Text;
+							this.cmbFieldName.SelectedIndex = this.cmbFieldName.Items.Count - 1;
+							this.groupBox15.Enabled = true;
+							this.btnLoadValueFromFile.Enabled = true;
+							for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k = num2 + 1)
+							{
+								if (!this.cmbCustomField.Items.Contains(this.lstPhoneNumbers.Columns[k].Text))
+								{
+									this.cmbCustomField.Items.Add(this.lstPhoneNumbers.Columns[k].Text);
+								}
+								num2 = k;
+							}
+							this.txtFieldname.Text = "";
+						}
+						else
+						{
+							MessageBox.Show("Field name is already exist", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						}
+					}
+					else
+					{
+						MessageBox.Show("Please enter the field name.", "Bulk SMS Sender", MessageBoxButtons.OK);
+					}
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		private void cmbFieldName_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				if (this.cmbFieldName.Text != "" && this.cmbFieldName.Text != "Select Column")
+				{
+					// Restores the per-field row cursor. An unknown name throws
+					// KeyNotFoundException, which is swallowed, so vh keeps its previous value.
+					this.vh = this.vars[this.cmbFieldName.Text];
+				}
+				if (this.cmbFieldName.Text == "Select Column")
+				{
+					this.btnLoadValueFromFile.Enabled = false;
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void txtFieldValue_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (this.txtFieldValue.Text.Trim().Length > 0 && this.cmbFieldName.Text != "Select Column" && e.KeyCode == Keys.Return)
+			{
+				try
+				{
+					if (this.txtFieldValue.Text.Trim().Length > 0)
+					{
+						this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = this.txtFieldValue.Text;
+						Dictionary<string, int> dictionary = this.vars;
+						string key = this.cmbFieldName.Text;
+						mainFrm mainFrm = this;
+						int num = mainFrm.vh + 1;
+						mainFrm.vh = num;
+						dictionary[key] = num;
+						this.txtFieldValue.Text = "";
+						this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
+					}
+				}
+				catch
+				{
+					MessageBox.Show("There are not sufficient Number", "Bulk SMS Sender", MessageBoxButtons.OK);
+				}
+			}
+		}
+
+		private void lstPhoneNumbers_MouseClick(object sender, MouseEventArgs e)
+		{
+			try
+			{
+				if (this.lstPhoneNumbers.Items.Count > 0)
+				{
+					// SelectedItems[0] throws when nothing is selected, and the catch ignores it.
+					this.txtSMSText.Text = this.lstPhoneNumbers.Items[this.lstPhoneNumbers.SelectedItems[0].Index].SubItems[1].Text;
+				}
+			}
+			catch
+			{
+			}
+			if (e.Button == MouseButtons.Left && this.lstPhoneNumbers.SelectedItems.Count == 1)
+			{
+				this.lvisub = this.lstPhoneNumbers.SelectedItems[0].GetSubItemAt(e.X, e.Y);
+				// textBox3 is laid over the clicked cell for in-place editing. Sub-items 1 and 2
+				// are excluded, as is any cell whose bounds start at the list's left edge.
+				if (this.lvisub != null && this.lvisub.Bounds.Left > 0 && this.lvisub != this.lstPhoneNumbers.SelectedItems[0].SubItems[1] && this.lvisub != this.lstPhoneNumbers.SelectedItems[0].SubItems[2])
+				{
+					this.textBox3.Width = this.lvisub.Bounds.Width;
+					this.textBox3.Height = this.lvisub.Bounds.Height;
+					this.textBox3.Left = this.lvisub.Bounds.Left;
+					this.textBox3.Top = this.lvisub.Bounds.Top;
+					this.textBox3.Text = this.lvisub.Text;
+					this.textBox3.Focus();
+					this.textBox3.Visible = true;
+					return;
+				}
+				this.lvisub = null;
+				this.textBox3.Visible = false;
+				return;
+			}
+			else if (e.Button == MouseButtons.Right && this.lstPhoneNumbers.SelectedItems.Count > 0)
+			{
+				this.contextMenuStrip2.Show(this.lstPhoneNumbers, e.X, e.Y);
+			}
+		}
+
+		private void btnShowField_Click(object sender, EventArgs e)
+		{
+			if (!GlobalVariables.IsBusy)
+			{
+				if (this.lstPhoneNumbers.Items.Count == 0)
+				{
+					MessageBox.Show("First enter the mobile number(s).", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+				else
+				{
+					if (this.cmbFieldName.Items.Count > 0 && this.cmbFieldName.Text != "Select Column")
+					{
+						this.groupBox15.Enabled = true;
+					}
+					try
+					{
+						this.vars.Clear();
+						// The Status column and its sub-items are removed first so that the column
+						// positions used to rebuild vars below match the remaining columns.
+						if (this.lstPhoneNumbers.Columns.ContainsKey("Status"))
+						{
+							int index = this.lstPhoneNumbers.Columns["Status"].Index;
+							this.lstPhoneNumbers.Columns.RemoveByKey("Status");
+							foreach (object obj in this.lstPhoneNumbers.Items)
+							{
+								((ListViewItem)obj).SubItems.RemoveAt(index);
+							}
+						}
+						for (int i = 1; i < this.lstPhoneNumbers.Columns.Count; i++)
+						{
+							// Each field's starting value in vars is its column index, taken from
+							// column 1 onward.
+							this.vars.Add(this.lstPhoneNumbers.Columns[i].Text, i);
+						}
+						if (this.cmbFieldName.Items.Count > 0)
+						{
+							this.cmbFieldName.SelectedIndex = 0;
+						}
+						this.cmbFieldName.Focus();
+						this.txtFieldValue.Text = "";
+					}
+					catch
+					{
+					}
+					this.tableLayoutPanel1.Enabled = false;
+					this.panelFields.BringToFront();
+					this.panelFields.Visible = true;
+					this.txtFieldname.Focus();
+				}
+			}
+		}
+
+		private string Encrypt(string key)
+		{
+			string result = "";
+			if (key != "")
+			{
+				char[] array = key.ToCharArray();
+				int i = 0;
+				int num = 0;
+				int num2 = array.Length;
+				while (i < num2)
+				{
+					// Each character code c becomes c * (1 + length), and the cast to char keeps
+					// only the low 16 bits. For example, "ab" (length 2) turns 'a' = 97 into 291.
+					// An empty key returns an empty string.
+					num = (int)array[i];
+					num += num * num2;
+					array[i] = (char)num;
+					int num3 = i;
+					i = num3 + 1;
+				}
+				result = new string(array);
+				array = null;
+			}
+			return result;
+		}
+
+		private void btnStopSMS_Click(object sender, EventArgs e)
+		{
+			this.stopThread();
+		}
+
+		private void stopThread()
+		{
+			if (MessageBox.Show("Do you want to stop Sending SMS?", "Stop Process", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
+			{
+				this.lbl_stopped.BringToFront();
+				this.lbl_stopped.Visible = true;
+				GlobalVariables.StopState = true;
+				if (Thread.CurrentThread.ThreadState == ThreadState.WaitSleepJoin)
+				{
+					Thread.CurrentThread.Interrupt();
+				}
+				GlobalVariables.IsBusy = false;
+			}
+		}
+
+		private void btnLoadSavedNo_Click(object sender, EventArgs e)
+		{
+			this.ImportSavedProject();
+		}
+
+		private void ImportSavedProject()
+		{
+			if (!GlobalVariables.IsBusy)
+			{
+				if (this.lstPhoneNumbers.Items.Count > 0 && MessageBox.Show("Importing Project will remove all the data from list. Do you want to continue?", "Bulk SMS Sender", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+				{
+					return;
+				}
+				OpenFileDialog openFileDialog = new OpenFileDialog();
+				openFileDialog.Filter = "Bulk SMS File(*.bss)|*.bss";
+				openFileDialog.Multiselect = false;
+				if (openFileDialog.ShowDialog() == DialogResult.OK)
+				{
+					if (!openFileDialog.FileName.EndsWith(".bss"))
+					{
+						MessageBox.Show("Selected file is not in supported format?", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						return;
+					}
+					GlobalVariables.IsBusy = true;
+					this.groupBox13.Visible = true;
+					this.stoploading = false;
+					this.lstPhoneNumbers.Items.Clear();
+					this.lstPhoneNumbers.Columns.Clear();
+					this.cmbFieldName.Items.Clear();
+					this.cmbCustomField.Items.Clear();
+					try
+					{
+						int num = 0;
+						string text = "";
+						int num2 = 0;
+						int num3 = 0;
+						using (StreamReader streamReader = new StreamReader(openFileDialog.FileName))
+						{
+							num = this.lstPhoneNumbers.Items.Count;
+							string text2;
+							// Header lines up to the asterisk line become columns. Blank lines are
+							// skipped. "Phone Numbers" is left out of cmbFieldName, so combo index
+							// i maps to list column i + 1.
+							while ((text2 = streamReader.ReadLine()) != null && text2 != "**************************************")
+							{
+								Application.DoEvents();
+								if (text2 != "")
+								{
+									this.lstPhoneNumbers.Columns.Add(text2, text2, 130);
+									this.cmbCustomField.Items.Add(text2);
+									if (text2 != "Phone Numbers")
+									{
+										this.cmbFieldName.Items.Add(text2);
+									}
+								}
+							}
+							num = 0;
+							while ((text2 = streamReader.ReadLine()) != null)
+							{
+								Application.DoEvents();
+								if (text2 == "####################################")
+								{
+									text = "";
+									num3 = 0;
+									// stoploading is checked only at a row boundary, so Stop takes
+									// effect after the current row. DoEvents lets the Stop
+									// button's click run during the loop.
+									if (this.stoploading)
+									{
+										break;
+									}
+								}
+								else if (text2 == "--------------------------------------")
+								{
+									// num3 counts the cells seen in the current row. The first
+									// cell creates a new row, and later cells are added as
+									// sub-items of the last row added. A row must therefore start
+									// with its first cell before any sub-items can attach.
+									if (num3 == 0)
+									{
+										this.lstPhoneNumbers.Items.Add(text);
+										text = "";
+										num2 = num;
+										num = num2 + 1;
+										num2 = num3;
+										num3 = num2 + 1;
+									}
+									else
+									{
+										this.lstPhoneNumbers.Items[num - 1].SubItems.Add(text);
+										this.lstPhoneNumbers.Items[num - 1].EnsureVisible();
+										text = "";
+										num2 = num3;
+										num3 = num2 + 1;
+									}
+								}
+								else
+								{
+									// A cell that spans several lines is joined without line
+									// breaks. For example, "Hi" and "there" saved on two lines
+									// reload as "Hithere".
+									text += text2;
+								}
+							}
+						}
+						this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
+					}
+					finally
+					{
+						this.groupBox13.Visible = false;
+						GlobalVariables.IsBusy = false;
+					}
+				}
+				if (this.lstPhoneNumbers.Items.Count > 0)
+				{
+					this.btnRemoveSelectedNumber.Enabled = true;
+					this.btnRemoveAllNumbers.Enabled = true;
+					this.btnRemoveDuplicate.Enabled = true;
+					this.btnFilter.Enabled = true;
+				}
+			}
+		}
+
+		private void btnSaveContact_Click(object sender, EventArgs e)
+		{
+			if (GlobalVariables.IsBusy)
+			{
+				MessageBox.Show("Process is busy, Please stop all running process.", "Busy / Wait", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
+			}
+			if (this.lstPhoneNumbers.Items.Count > 0)
+			{
+				// IsBusy stays set while SavePanel is open. Saving (in saveListData's finally) or
+				// cancelling (button24_Click) clears it.
+				GlobalVariables.IsBusy = true;
+				this.tableLayoutPanel1.Enabled = false;
+				this.SavePanel.BringToFront();
+				this.SavePanel.Visible = true;
+				this.checkedListBox1.Items.Clear();
+				int i = 0;
+				int num;
+				while (i < this.lstPhoneNumbers.Columns.Count)
+				{
+					this.checkedListBox1.Items.Add(this.lstPhoneNumbers.Columns[i].Text);
+					num = i;
+					i = num + 1;
+				}
+				return;
+			}
+			MessageBox.Show("No Contact/Messages for save.", "Empty Project", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		}
+
+		private void btnSaveData_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			saveFileDialog.OverwritePrompt = true;
+			string extension = GatewayClass.Extension;
+			saveFileDialog.Filter = "Bulk SMS File(" + GatewayClass.Extension + ")|" + GatewayClass.Extension;
+			if (saveFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				this.SavePanel.Visible = false;
+				Thread thread = new Thread(new ThreadStart(delegate()
+				{
+					this.saveListData(saveFileDialog.FileName);
+				}));
+				thread.Start();
+				thread.IsBackground = true;
+				this.groupBox13.Visible = true;
+				this.groupBox13.Text = "Saving Numbers";
+				if (thread.IsAlive)
+				{
+					Application.DoEvents();
+				}
+			}
+		}
+
+		private void saveListData(string path)
+		{
+			try
+			{
+				string text = path;
+				if (File.Exists(text))
+				{
+					// The file is deleted first, so the appending writer starts from an empty
+					// file.
+					File.Delete(text);
+				}
+				using (StreamWriter streamWriter = new StreamWriter(text, true))
+				{
+					int i = 0;
+					int num;
+					while (i < this.lstPhoneNumbers.Columns.Count)
+					{
+						Application.DoEvents();
+						// The header line for column i comes from the i-th entry in
+						// checkedListBox1. btnSaveContact_Click fills that list from the column
+						// headers in the same order, so the two must have the same count and
+						// order.
+						streamWriter.WriteLine(this.checkedListBox1.Items[i].ToString());
+						num = i;
+						i = num + 1;
+					}
+					streamWriter.WriteLine("**************************************");
+					int j = 0;
+					while (j < this.lstPhoneNumbers.Items.Count)
+					{
+						Application.DoEvents();
+						int k = 0;
+						while (k < this.lstPhoneNumbers.Columns.Count)
+						{
+							Application.DoEvents();
+							// Each cell is read on the UI thread through a synchronous Invoke, so
+							// it is written to the file before the separator on the next line. A
+							// row with fewer sub-items than columns still gets a separator, and on
+							// reload that becomes an empty cell, so ragged rows come back padded
+							// to the full column count.
+							this.lstPhoneNumbers.Invoke(new MethodInvoker(delegate()
+							{
+								try
+								{
+									if (this.lstPhoneNumbers.Items[j].SubItems.Count - 1 >= k)
+									{
+										string value = this.lstPhoneNumbers.Items[j].SubItems[k].Text;
+										streamWriter.WriteLine(value);
+									}
+								}
+								catch
+								{
+								}
+							}));
+							streamWriter.WriteLine("--------------------------------------");
+							num = k;
+							k = num + 1;
+						}
+						streamWriter.WriteLine("####################################");
+						num = j;
+						j = num + 1;
+					}
+					Application.DoEvents();
+				}
+				MessageBox.Show("Data has been saved", "Bulk SMS Sender", MessageBoxButtons.OK);
+			}
+			finally
+			{
+				this.groupBox13.Invoke(new MethodInvoker(delegate()
+				{
+					this.SavePanel.Visible = false;
+					GlobalVariables.IsBusy = false;
+					this.tableLayoutPanel1.Enabled = true;
+					this.groupBox13.Visible = false;
+				}));
+			}
+		}
+
+		private void button24_Click(object sender, EventArgs e)
+		{
+			GlobalVariables.IsBusy = false;
+			this.SavePanel.Visible = false;
+			this.tableLayoutPanel1.Enabled = true;
+		}
+
+		private void addFolderToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.ImportSavedProject();
+		}
+
+		private void customizeSMSUsingExcelToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.CustomizeSMS();
+		}
+
+		private void CustomizeSMS()
+		{
+			if (!GlobalVariables.IsBusy)
+			{
+				// If the user answers No, the existing rows stay and the new rows are appended to
+				// them.
+				if (this.lstPhoneNumbers.Items.Count > 0 && MessageBox.Show("List already contains some data. Do you want to remove that data?", "Bulk SMS Sender", MessageBoxButtons.YesNo) == DialogResult.Yes)
+				{
+					this.lstPhoneNumbers.Items.Clear();
+					this.cmbFieldName.Items.Clear();
+					this.cmbCustomField.Items.Clear();
+					this.cmbCustomField.Items.Add("Phone Numbers");
+					this.cmbCustomField.Text = "Phone Numbers";
+					this.lblNumberCount.Text = "0";
+				}
+				if (this.lstPhoneNumbers.Columns.ContainsKey("Status"))
+				{
+					this.lstPhoneNumbers.Columns.RemoveByKey("Status");
+				}
+				this.groupBox13.Visible = true;
+				List<string> list = new List<string>();
+				List<int> indexes = new List<int>();
+				List<string> colIndexes = new List<string>();
+				List<Excel_Import.iList> list2 = new List<Excel_Import.iList>();
+				List<string> list3 = new List<string>();
+				string message = "";
+				int num = 0;
+				int from = 0;
+				int to = 0;
+				this.gsv = new GetSheets();
+				bool numberOnly = false;
+				// The dialog fills list, indexes and colIndexes through the ref arguments.
+				// CreateCustomMessage then uses them, together with the message, column number and
+				// row range read back from the form, to add rows to the list.
+				customsmsFrm customsmsFrm = new customsmsFrm(ref this.lstPhoneNumbers, ref list, ref indexes, ref colIndexes, ref message, ref this.gsv);
+				customsmsFrm.ShowDialog();
+				message = customsmsFrm.message;
+				num = customsmsFrm.columnnumber;
+				from = customsmsFrm.from;
+				to = customsmsFrm.to;
+				this.gsv.CreateCustomMessage(ref this.lstPhoneNumbers, ref this.lblNumberCount, list, message, indexes, colIndexes, num, ref list3, ref list2, this.checkBox2.Checked, to, from, numberOnly);
+				// gsv is set to null once closed, so btnStopNumber_Click's null check skips it.
+				this.gsv.Close();
+				this.gsv = null;
+				this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
+				this.groupBox13.Visible = false;
+				if (this.lstPhoneNumbers.Items.Count > 0)
+				{
+					this.checkBox2.Enabled = true;
+					this.btnRemoveSelectedNumber.Enabled = true;
+					this.btnRemoveAllNumbers.Enabled = true;
+					this.btnRemoveDuplicate.Enabled = true;
+					this.btnFilter.Enabled = true;
+				}
+			}
+		}
+
+		private void btnpersonalizedMessage_Click(object sender, EventArgs e)
+		{
+			this.CustomizeSMS();
+		}
+
+		private void btnStopNumber_Click(object sender, EventArgs e)
+		{
+			DialogResult dialogResult = MessageBox.Show("Do you want to stop process?", "Process running...", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+			if (dialogResult == DialogResult.No)
+			{
+				return;
+			}
+			try
+			{
+				if (this.gsl != null)
+				{
+					this.gsl.Close();
+				}
+			}
+			catch
+			{
+			}
+			try
+			{
+				// stoploading is read by ImportSavedProject at the next row boundary. Each stop
+				// step is guarded, so a failure in one does not prevent the others.
+				this.stoploading = true;
+				GlobalVariables.IsBusy = false;
+				this.txtNumber.Invoke(new MethodInvoker(delegate()
+				{
+					this.txtNumber.ReadOnly = false;
+					this.checkBox2.Enabled = true;
+					this.radionbtnSimpleSMS.Enabled = true;
+					this.radiobtnFlashSMS.Enabled = true;
+					this.txtSMSText.ReadOnly = false;
+					this.btnRemoveSelectedNumber.Enabled = true;
+					this.btnRemoveAllNumbers.Enabled = true;
+					this.btnRemoveDuplicate.Enabled = true;
+					this.btnFilter.Enabled = true;
+					this.groupBox13.Visible = false;
+				}));
+				if (this.gsv != null)
+				{
+					this.gsv.Close();
+				}
+				if (this.t1 != null)
+				{
+					// t1 is the worker used by both file loaders.
+					this.t1.Abort();
+				}
+				if (this.sendsms != null)
+				{
+					this.sendsms.Abort();
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void FileNumbersImport()
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "All Files(*.txt,*.log,*.csv,*.xls,*.xlsx)|*.txt;*.log;*.csv;*.xls;*.xlsx";
+			openFileDialog.Multiselect = false;
+			if (openFileDialog.ShowDialog() == DialogResult.OK)
+			{
+				// The extension check is case-insensitive because the file name is lowercased
+				// first.
+				if (openFileDialog.FileName.ToLower().EndsWith(".xls") || openFileDialog.FileName.ToLower().EndsWith(".xlsx") || openFileDialog.FileName.ToLower().EndsWith(".txt") || openFileDialog.FileName.ToLower().EndsWith(".csv") || openFileDialog.FileName.ToLower().EndsWith(".log"))
+				{
+					if (this.lstPhoneNumbers.Columns.ContainsKey("Status"))
+					{
+						this.lstPhoneNumbers.Columns.RemoveByKey("Status");
+					}
+					this.groupBox13.Visible = true;
+					this.groupBox13.Text = "Loading Numbers";
+					// IsBusy is set before the worker starts, so the other import handlers return
+					// early while loading runs.
+					GlobalVariables.IsBusy = true;
+					this.checkBox2.Enabled = false;
+					ThreadStart threadStart = (ThreadStart)delegate()
+					{
+						try
+						{
+							this.loadnumber(openFileDialog.FileName);
+						}
+						finally
+						{
+							// This runs in finally, so the controls are re-enabled and IsBusy is
+							// cleared even if loadnumber throws. The work is marshalled to the UI
+							// thread because this runs on the worker thread.
+							this.btnAddNumber.Invoke(new MethodInvoker(delegate()
+							{
+								GlobalVariables.IsBusy = false;
+								this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
+								if (this.lstPhoneNumbers.Items.Count > 0)
+								{
+									this.checkBox2.Enabled = true;
+									this.btnRemoveSelectedNumber.Enabled = true;
+									this.btnRemoveAllNumbers.Enabled = true;
+									this.btnRemoveDuplicate.Enabled = true;
+									this.btnFilter.Enabled = true;
+								}
+								this.lstPhoneNumbers.Focus();
+								this.groupBox13.Visible = false;
+							}));
+						}
+					};
+					this.t1 = new Thread(threadStart);
+					this.t1.IsBackground = true;
+					this.t1.Start();
+					return;
+				}
+				MessageBox.Show("File format is not supported.", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		private void BtnNumberFromFile_Click(object sender, EventArgs e)
+		{
+			if (GlobalVariables.IsBusy)
+			{
+				return;
+			}
+			this.FileNumbersImport();
+		}
+
+		private void addFilesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (GlobalVariables.IsBusy)
+			{
+				return;
+			}
+			this.FileNumbersImport();
+		}
+
+		private void groupBoxsendsms_MouseDown(object sender, MouseEventArgs e)
+		{
+			this.PanelMouseDownLocation = e.Location;
+		}
+
+		private void groupBoxsendsms_MouseMove(object sender, MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Left)
+			{
+				// e.Location is relative to the group box. Adding the change since mouse-down
+				// moves the box while keeping the grab point under the cursor.
+				this.groupBoxsendsms.Left += e.X - this.PanelMouseDownLocation.X;
+				this.groupBoxsendsms.Top += e.Y - this.PanelMouseDownLocation.Y;
+			}
+		}
+
+		private void lstPhoneListMain_ItemCheck(object sender, ItemCheckEventArgs e)
+		{
+			if (GlobalVariables.IsBusy)
+			{
+				// Keeps the check state unchanged while a job is running.
+				e.NewValue = e.CurrentValue;
+				return;
+			}
+			try
+			{
+				// CheckedItems still reflects the state before this change. With AllowForPort = 2
+				// and two phones checked, checking a third is turned back to unchecked.
+				if (e.CurrentValue == CheckState.Unchecked && this.lstPhoneListMain.CheckedItems.Count == GlobalVariables.AllowForPort)
+				{
+					MessageBox.Show(string.Concat(new object[]
+					{
+						"You can select only ",
+						GlobalVariables.AllowForPort,
+						" Mobile Phones in this version."
+					}), "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					e.NewValue = CheckState.Unchecked;
+				}
+			}
+			catch
+			{
+				e.NewValue = CheckState.Unchecked;
+			}
+		}
+
+		private void radiobtnFlashSMS_CheckedChanged(object sender, EventArgs e)
+		{
+			this.fmsg = this.radiobtnFlashSMS.Checked;
+		}
+	}
+}
