@@ -1,7 +1,6 @@
 using System.Threading;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Excel;
 using System.Net.Mail;
 using System.Diagnostics;
 using Microsoft.Win32;

@@ -5,7 +5,6 @@ using System.Net.Mail;
 using System.Management;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using IPAddressControlLib;
 
 namespace BulkSMSSender
 {

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BulkSMSSender
+{
+    public partial class aboutFrm : Form
+    {
+        public aboutFrm()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BulkSMSSender
+{
+    public partial class logFrm : Form
+    {
+        public logFrm(mainFrm frm)
+        {
+        }
+    }
+}

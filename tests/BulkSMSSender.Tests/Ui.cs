@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BulkSMSSender;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BulkSMSSender.Tests
+{
+    /// <summary>
+    /// Reaches the forms as the program does: a mainFrm with its handle and Load, private members
+    /// by reflection, and modal message boxes answered by a timer on the same thread.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>A main window after InitializeComponent and Form1_Load, not shown (Shown signs in).</summary>
+        public static mainFrm Main()
+        {
+            var frm = new mainFrm();
+            var handle = frm.Handle;
+            Call(frm, "Form1_Load", frm, EventArgs.Empty);
+            return frm;
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            var t = target as Type ?? target.GetType();
+            var m = t.GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(target is Type ? null : target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, All).GetValue(target);
+        }
+
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, All).SetValue(target, value);
+        }
+
+        /// <summary>Presses the named handler of a control as a click would.</summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Runs act; every message box it opens is answered with the button whose text is next in
+        /// answers (the last one repeats). Returns the texts of the boxes seen.
+        /// </summary>
+        public static List<string> Answer(Action act, params string[] answers)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                    seen.Add(Convert.ToString(f.GetType().GetField("msgbox_text", All).GetValue(f)));
+                    string want = answers.Length == 0 ? "OK" : answers[Math.Min(seen.Count, answers.Length) - 1];
+                    var button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == want)
+                        ?? f.Controls.OfType<Button>().First();
+                    button.PerformClick();
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>Pumps messages until cond holds or the time runs out, so worker Invokes run.</summary>
+        public static bool Pump(Func<bool> cond, int ms = 20000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!cond() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return cond();
+        }
+    }
+}
