@@ -48,7 +48,7 @@ namespace BulkSMSSender
         internal const string EXTENSION_SET =
            "\u005E" + "\u007B" + "\u007D" + "\u005B" + "\u007E" + "\u005D" + "\u0060" + "\u007C" + "\u20AC";
         //  GSM7 characters within GSM0338 character set
-        internal static List<string> BlockedNumbers;
+        internal static List<string> BlockedNumbers = new List<string>();
 
         internal static List<string> ipWiFiDevices;
         internal static Dictionary<string, string> clientDetail;

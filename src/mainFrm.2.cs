@@ -1071,6 +1071,7 @@ namespace BulkSMSSender
                 {
                     int lst = 0;
                     string statusMsg = "";
+                    string rowText = "";
                     // Walks the recipient rows in order alongside each phone's entries. A row
                     // marked "Black Listed" is skipped without using up an entry, and every other
                     // row is labelled with the phone whose entry count it falls in.
@@ -1081,9 +1082,11 @@ namespace BulkSMSSender
                             lstPhoneNumbers.Invoke((MethodInvoker)(() =>
                             {
                                 statusMsg = lstPhoneNumbers.Items[lst].SubItems[stind].Text;
+                                rowText = lstPhoneNumbers.Items[lst].SubItems[1].Text;
                             }));
                             if (statusMsg == "Black Listed")
                             {
+                                logfileError(lst, rowText, "Black Listed");
                                 j--;
                                 lst += 1;
                                 continue;
@@ -1092,6 +1095,7 @@ namespace BulkSMSSender
                             {
                                 lstPhoneNumbers.Items[lst].SubItems[stind].Text = "Sent to " + idDevice[i]; 
                             }));
+                            logfileDone(lst, rowText, "Sent to " + idDevice[i]);
                             lst += 1;
                         }
                     }

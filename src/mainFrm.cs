@@ -419,7 +419,7 @@ namespace BulkSMSSender
 
         #region "Copy to clipboard numbers"
 
-        string LogFilePsth = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Printing.log";
+        internal string LogFilePsth = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Printing.log";
 
         ListViewItem.ListViewSubItem lvisub = null;
 
