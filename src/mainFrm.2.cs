@@ -1072,9 +1072,10 @@ namespace BulkSMSSender
                     int lst = 0;
                     string statusMsg = "";
                     string rowText = "";
+                    int phone = 0;
                     // Walks the recipient rows in order alongside each phone's entries. A row
                     // marked "Black Listed" is skipped without using up an entry, and every other
-                    // row is labelled with the phone whose entry count it falls in.
+                    // row is labelled with the phone whose batch holds its number.
                     for (int i = 0; i < message.Count; i++)
                     {
                         for (int j = 0; j < message[i].getEntries().Count; j++)
@@ -1083,6 +1084,7 @@ namespace BulkSMSSender
                             {
                                 statusMsg = lstPhoneNumbers.Items[lst].SubItems[stind].Text;
                                 rowText = lstPhoneNumbers.Items[lst].SubItems[1].Text;
+                                phone = message.FindIndex(m => m.getEntries().Exists(x => x.Number == lstPhoneNumbers.Items[lst].SubItems[0].Text));
                             }));
                             if (statusMsg == "Black Listed")
                             {
@@ -1093,9 +1095,9 @@ namespace BulkSMSSender
                             }
                             lstPhoneNumbers.Invoke((MethodInvoker)(() =>
                             {
-                                lstPhoneNumbers.Items[lst].SubItems[stind].Text = "Sent to " + idDevice[i]; 
+                                lstPhoneNumbers.Items[lst].SubItems[stind].Text = "Sent to " + idDevice[phone]; 
                             }));
-                            logfileDone(lst, rowText, "Sent to " + idDevice[i]);
+                            logfileDone(lst, rowText, "Sent to " + idDevice[phone]);
                             lst += 1;
                         }
                     }

@@ -87,7 +87,7 @@ namespace BulkSMSSender.Tests
         public void SendSmsSplitsTheRowsOverBothPhones()
         {
             string text = "Meeting moved to Friday 10:00 in room 4, please bring the signed forms.";
-            var frm = Setup(text, new[] { "9000000001", "9000000002", "9000000003", "9000000004" }, "127.0.0.4", "127.0.0.5");
+            var frm = Setup(text, new[] { "9000000001", "9000000002", "9000000003", "9000000004", "9000000005" }, "127.0.0.4", "127.0.0.5");
             var phone1 = Phone("127.0.0.4");
             var phone2 = Phone("127.0.0.5");
 
@@ -96,10 +96,11 @@ namespace BulkSMSSender.Tests
             // Demo mode: the text is cut to 60 characters and carries the demo message.
             string sent = text.Substring(0, 60) + GlobalVariables.DemoMessage;
             Assert.True(phone1.Wait(1000) && phone2.Wait(1000));
-            Assert.Equal(Batch(sent, "9000000001", "9000000002"), phone1.Result);
+            // The row left over after the even split goes to the first phone.
+            Assert.Equal(Batch(sent, "9000000001", "9000000002", "9000000005"), phone1.Result);
             Assert.Equal(Batch(sent, "9000000003", "9000000004"), phone2.Result);
-            Assert.Equal(new[] { "Sent to Device 1", "Sent to Device 1", "Sent to Device 2", "Sent to Device 2" }, Statuses(frm));
-            Assert.Contains("Sent from...127.0.0.4 Count : 2", frm.rtfErrorTraceLog.Text);
+            Assert.Equal(new[] { "Sent to Device 1", "Sent to Device 1", "Sent to Device 2", "Sent to Device 2", "Sent to Device 1" }, Statuses(frm));
+            Assert.Contains("Sent from...127.0.0.4 Count : 3", frm.rtfErrorTraceLog.Text);
             Assert.Contains("Sent from...127.0.0.5 Count : 2", frm.rtfErrorTraceLog.Text);
             frm.Dispose();
         }
