@@ -1260,6 +1260,7 @@ namespace BulkSMSSender
             this.lstPhoneNumbers.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstPhoneNumbers_KeyDown);
             this.lstPhoneNumbers.MouseClick += new MouseEventHandler(lstPhoneNumbers_MouseClick);
             this.lstPhoneNumbers.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lstPhoneNumbers_MouseDoubleClick);
+            this.lstPhoneNumbers.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.listView1_ColumnWidthChanging);
             // 
             // columnHeader1
             // 
@@ -1964,6 +1965,7 @@ namespace BulkSMSSender
             resources.ApplyResources(this.textBox3, "textBox3");
             this.textBox3.Name = "textBox3";
             this.textBox3.Leave += new System.EventHandler(this.textBox3_Leave);
+            this.textBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox3_KeyDown);
             // 
             // panel44
             // 
