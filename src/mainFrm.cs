@@ -53,7 +53,7 @@ namespace BulkSMSSender
 
         int countSet = 0;
 
-        List<string> idDevice;
+        List<string> idDevice = new List<string>();
         #endregion
 
         #region "Code Update"
