@@ -883,6 +883,7 @@ namespace BulkSMSSender
             if (runOnlyOnce)
             {
                 runOnlyOnce = false;
+                new TCPServer(11000);
             }
 
                 GlobalVariables.IsBusy = false;

@@ -1,0 +1,59 @@
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BulkSMSSender.Tests
+{
+    public class ConnectTests
+    {
+        /// <summary>
+        /// Connect Phones starts the server; Add with no phone is refused, then a phone that reports
+        /// in is listed, gets the reply and is added as "Device 1".
+        /// </summary>
+        [Fact]
+        public void ReportedPhoneIsAddedAsDevice1()
+        {
+            var frm = Ui.Main();
+            var phone = new TcpClient();
+            Task<string> reply = null;
+            bool listed = false;
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                var cnn = Application.OpenForms.OfType<connectionFrm>().FirstOrDefault(f => f.Visible);
+                if (cnn == null) return;
+                timer.Stop();
+                var add = cnn.Controls.OfType<Button>().First(b => b.Text == "Add");
+                add.PerformClick();
+                phone.Connect("127.0.0.1", 11000);
+                new StreamWriter(phone.GetStream()) { AutoFlush = true }.WriteLine("Pixel,Net,80");
+                reply = new StreamReader(phone.GetStream()).ReadLineAsync();
+                listed = Ui.Pump(() => cnn.Controls.OfType<ListBox>().First().Items.Contains("127.0.0.1 : Pixel,80%"));
+                add.PerformClick();
+            };
+            try
+            {
+                timer.Start();
+                var seen = Ui.Answer(() => Ui.Click(frm, "btnConnectPhones_Click"));
+                Assert.Single(seen);
+                Assert.StartsWith("No phone is connected.", seen[0]);
+                Assert.True(listed);
+                Assert.True(reply.Wait(5000));
+                Assert.StartsWith("Trial," + GlobalVariables.Product_Name + ",", reply.Result);
+                Assert.EndsWith(",Desktop", reply.Result);
+                var row = frm.lstPhoneListMain.Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "127.0.0.1", "Device 1", "Pixel", "80%", "Connected", "", "" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                Assert.Contains("127.0.0.1", GlobalVariables.ipWiFiDevices);
+            }
+            finally
+            {
+                timer.Dispose();
+                phone.Close();
+                frm.Dispose();
+            }
+        }
+    }
+}
