@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,7 +17,6 @@ namespace BulkSMSSender.Tests
         {
             var frm = Ui.Main();
             var phone = new TcpClient();
-            Task<string> reply = null;
             bool listed = false;
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
@@ -30,7 +28,6 @@ namespace BulkSMSSender.Tests
                 add.PerformClick();
                 phone.Connect("127.0.0.1", 11000);
                 new StreamWriter(phone.GetStream()) { AutoFlush = true }.WriteLine("Pixel,Net,80");
-                reply = new StreamReader(phone.GetStream()).ReadLineAsync();
                 listed = Ui.Pump(() => cnn.Controls.OfType<ListBox>().First().Items.Contains("127.0.0.1 : Pixel,80%"));
                 add.PerformClick();
             };
@@ -41,9 +38,10 @@ namespace BulkSMSSender.Tests
                 Assert.Single(seen);
                 Assert.StartsWith("No phone is connected.", seen[0]);
                 Assert.True(listed);
-                Assert.True(reply.Wait(5000));
-                Assert.StartsWith("Trial," + GlobalVariables.Product_Name + ",", reply.Result);
-                Assert.EndsWith(",Desktop", reply.Result);
+                Assert.True(Ui.Pump(() => phone.Available > 0));
+                string reply = new StreamReader(phone.GetStream()).ReadLine();
+                Assert.StartsWith("Trial," + GlobalVariables.Product_Name + ",", reply);
+                Assert.EndsWith(",Desktop", reply);
                 var row = frm.lstPhoneListMain.Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new[] { "127.0.0.1", "Device 1", "Pixel", "80%", "Connected", "", "" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
                 Assert.Contains("127.0.0.1", GlobalVariables.ipWiFiDevices);
