@@ -8,6 +8,6 @@ namespace BulkSMSSender
     class EvaluationClass
     {
         internal static string name;
-        internal static string email;
+        internal static string email = "";
     }
 }
