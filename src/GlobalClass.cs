@@ -12,17 +12,17 @@ namespace BulkSMSSender
     {
         internal static void BrowseURL(string url)
         {
-            try
+            Thread thread = new Thread(() =>
             {
-                Thread thread = new Thread(() =>
+                try
                 {
                     System.Diagnostics.Process.Start(url);
-                });
-                thread.Start();
-            }
-            catch
-            {
-            }
+                }
+                catch
+                {
+                }
+            });
+            thread.Start();
         }
 
         internal static bool UpdateRegistry()

@@ -138,15 +138,15 @@ namespace BulkSMSSender
         }
         internal static void URLOPEN(string url)
         {
-            try
+            Thread thread = new Thread(() =>
             {
-                Thread thread = new Thread(() =>
+                try
                 {
                     System.Diagnostics.Process.Start(url);
-                });
-                thread.Start();
-            }
-            catch { }
+                }
+                catch { }
+            });
+            thread.Start();
         }
         public class CreateUserObj
         {
