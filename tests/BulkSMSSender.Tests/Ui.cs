@@ -77,6 +77,28 @@ namespace BulkSMSSender.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Runs show; when a form of type T is shown, act runs on it once (act must close it). A
+        /// failure in act closes the form and is thrown after show returns.
+        /// </summary>
+        public static void Dialog<T>(Action show, Action<T> act) where T : Form
+        {
+            Exception error = null;
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Stop();
+                try { act(f); }
+                catch (Exception x) { error = x; f.Close(); }
+            };
+            timer.Start();
+            try { show(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) throw error;
+        }
+
         /// <summary>Pumps messages until cond holds or the time runs out, so worker Invokes run.</summary>
         public static bool Pump(Func<bool> cond, int ms = 20000)
         {
