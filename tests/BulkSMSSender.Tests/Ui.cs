@@ -51,6 +51,8 @@ namespace BulkSMSSender.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        static readonly HashSet<Form> Answered = new HashSet<Form>();
+
         /// <summary>
         /// Runs act; every message box it opens is answered with the button whose text is next in
         /// answers (the last one repeats). Returns the texts of the boxes seen.
@@ -63,7 +65,8 @@ namespace BulkSMSSender.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                    // A box stays visible for a moment after its click: answer each one once.
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible || !Answered.Add(f)) continue;
                     seen.Add(Convert.ToString(f.GetType().GetField("msgbox_text", All).GetValue(f)));
                     string want = answers.Length == 0 ? "OK" : answers[Math.Min(seen.Count, answers.Length) - 1];
                     var button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == want)
