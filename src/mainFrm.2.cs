@@ -19,17 +19,17 @@ namespace BulkSMSSender
     {
         /// <summary>
         /// Adds one or more comma-separated numbers typed in txtNumber, with the optional name from
-        /// txtName. The length limits apply to the whole trimmed text, commas included, so it must
-        /// be 5 to 14 characters.
+        /// txtName. The length limits apply to each trimmed number, so each must be 5 to 14
+        /// characters.
         /// </summary>
         private void AddNumber()
         {
 
-            if (txtNumber.Text.Trim().Length < 5)
+            if (Array.Exists(txtNumber.Text.Split(','), n => n.Trim().Length < 5))
             {
                 MessageBox.Show("Mobile number could not be 4 or less Digits.", "Wrong Mobile Number", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (txtNumber.Text.Trim().Length > 14)
+            else if (Array.Exists(txtNumber.Text.Split(','), n => n.Trim().Length > 14))
             {
                 MessageBox.Show("Mobile number could not be 15 or more Digits.", "Wrong Mobile Number", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -113,6 +113,8 @@ namespace BulkSMSSender
 
         private void cmbPrefix_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono's Items.RemoveAt clears the selection first and raises this event with no text.
+            if (cmbPrefix.SelectedIndex < 0) return;
             txtPrefix.Text = CountryInfoClass.CountryCodes[cmbPrefix.Text].ToString();
             lblCountry.Text = txtPrefix.Text;
             txtCountry.Text = cmbPrefix.Text;
@@ -506,7 +508,7 @@ namespace BulkSMSSender
 
                 String msg = txtEditSMS.Text;
                 // Unregistered copies keep only the start of the text.
-                if (!GlobalVariables.IsRegistered && msg.Length > 60) msg = msg.Remove(61);
+                if (!GlobalVariables.IsRegistered && msg.Length > 60) msg = msg.Remove(60);
                 // The IndexOf check keeps repeated saves from appending the demo text more than
                 // once.
                 if (!GlobalVariables.IsRegistered && msg.IndexOf(GlobalVariables.DemoMessage) < 0) msg += GlobalVariables.DemoMessage;
@@ -549,8 +551,8 @@ namespace BulkSMSSender
 
             int Count = 0;
             string str = txtSMSText.Text;
-            // Substring at the full length always yields an empty string, so str2 is empty here.
-            string str2 = txtSMSText.Text.Substring(txtSMSText.Text.Length);
+            // str2 is the last character; an extended character ("^{}[~]`|€") there counts twice.
+            string str2 = txtSMSText.Text.Substring(txtSMSText.Text.Length - 1);
             int num2 = 0;
             Count = str.Length;
 

@@ -53,7 +53,7 @@ namespace BulkSMSSender
 
         int countSet = 0;
 
-        List<string> idDevice;
+        List<string> idDevice = new List<string>();
         #endregion
 
         #region "Code Update"
@@ -762,11 +762,11 @@ namespace BulkSMSSender
 
         private void txtNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and control keys such as Backspace get through. While IsBusy is set
-            // every key is rejected, Backspace included. Char.IsDigit also accepts non-ASCII
+            // Only digits, commas and control keys such as Backspace get through. While IsBusy
+            // is set every key is rejected, Backspace included. Char.IsDigit also accepts non-ASCII
             // digits, which GetNumberFrom later drops. Pasted text does not go through KeyPress
             // one character at a time, so it is not filtered here.
-            if (GlobalVariables.IsBusy || (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar)))
+            if (GlobalVariables.IsBusy || (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != ','))
                 e.Handled = true;
         }
 

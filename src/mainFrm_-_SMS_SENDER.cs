@@ -131,7 +131,8 @@ namespace BulkSMSSender
                     {
                         break;
                     }
-                    if (!statusesNo.Contains(lstPhoneNumbers.Items[i].SubItems[stind].Text))
+                    // Whole entries only: an empty status is not in the list.
+                    if (!("," + statusesNo).Contains("," + lstPhoneNumbers.Items[i].SubItems[stind].Text + ","))
                         continue;
                     ListViewItem I = lstPhoneNumbers.Items[i];
                     lstPhoneNumbers.Items[I.Index].Remove();
