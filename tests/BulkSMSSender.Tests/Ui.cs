@@ -22,9 +22,20 @@ namespace BulkSMSSender.Tests
         public static mainFrm Main()
         {
             var frm = new mainFrm();
-            var handle = frm.Handle;
+            CreateHandles(frm);
             Call(frm, "Form1_Load", frm, EventArgs.Empty);
             return frm;
+        }
+
+        /// <summary>
+        /// Every control gets its handle, as in a shown window: Mono runs a worker's Invoke on the
+        /// worker itself when the control has none.
+        /// </summary>
+        static void CreateHandles(Control control)
+        {
+            var handle = control.Handle;
+            foreach (Control child in control.Controls)
+                CreateHandles(child);
         }
 
         public static object Call(object target, string method, params object[] args)
