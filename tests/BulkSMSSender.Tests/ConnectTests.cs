@@ -18,12 +18,14 @@ namespace BulkSMSSender.Tests
             var frm = Ui.Main();
             var phone = new TcpClient();
             bool listed = false;
+            connectionFrm shown = null;
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
                 var cnn = Application.OpenForms.OfType<connectionFrm>().FirstOrDefault(f => f.Visible);
                 if (cnn == null) return;
                 timer.Stop();
+                shown = cnn;
                 var add = cnn.Controls.OfType<Button>().First(b => b.Text == "Add");
                 add.PerformClick();
                 phone.Connect("127.0.0.1", 11000);
@@ -50,6 +52,8 @@ namespace BulkSMSSender.Tests
             {
                 timer.Dispose();
                 phone.Close();
+                // Shown with the main window as owner: disposed here, not by a finalizer at exit.
+                if (shown != null) shown.Dispose();
                 frm.Dispose();
             }
         }
