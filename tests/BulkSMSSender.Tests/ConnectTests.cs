@@ -19,24 +19,18 @@ namespace BulkSMSSender.Tests
             var phone = new TcpClient();
             bool listed = false;
             connectionFrm shown = null;
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                var cnn = Application.OpenForms.OfType<connectionFrm>().FirstOrDefault(f => f.Visible);
-                if (cnn == null) return;
-                timer.Stop();
-                shown = cnn;
-                var add = cnn.Controls.OfType<Button>().First(b => b.Text == "Add");
-                add.PerformClick();
-                phone.Connect("127.0.0.1", 11000);
-                new StreamWriter(phone.GetStream()) { AutoFlush = true }.WriteLine("Pixel,Net,80");
-                listed = Ui.Pump(() => cnn.Controls.OfType<ListBox>().First().Items.Contains("127.0.0.1 : Pixel,80%"));
-                add.PerformClick();
-            };
             try
             {
-                timer.Start();
-                var seen = Ui.Answer(() => Ui.Click(frm, "btnConnectPhones_Click"));
+                var seen = Ui.Answer(() => Ui.Dialog<connectionFrm>(() => Ui.Click(frm, "btnConnectPhones_Click"), cnn =>
+                {
+                    shown = cnn;
+                    var add = cnn.Controls.OfType<Button>().First(b => b.Text == "Add");
+                    add.PerformClick();
+                    phone.Connect("127.0.0.1", 11000);
+                    new StreamWriter(phone.GetStream()) { AutoFlush = true }.WriteLine("Pixel,Net,80");
+                    listed = Ui.Pump(() => cnn.Controls.OfType<ListBox>().First().Items.Contains("127.0.0.1 : Pixel,80%"));
+                    add.PerformClick();
+                }));
                 Assert.Single(seen);
                 Assert.StartsWith("No phone is connected.", seen[0]);
                 Assert.True(listed);
@@ -50,7 +44,6 @@ namespace BulkSMSSender.Tests
             }
             finally
             {
-                timer.Dispose();
                 phone.Close();
                 // Shown with the main window as owner: disposed here, not by a finalizer at exit.
                 if (shown != null) shown.Dispose();

@@ -17,23 +17,17 @@ namespace BulkSMSSender.Tests
             GlobalVariables.DeviceIDinLM = "";
             object kept = GlobalRegistry.OpenRegistry().CreateSubKey("User Info").GetValue("email");
             bool stayedOpen = false;
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                var login = Application.OpenForms.OfType<loginForm>().FirstOrDefault(f => f.Visible);
-                if (login == null) return;
-                timer.Stop();
-                var signIn = login.Controls.OfType<Button>().First(b => b.Text == "Sign In");
-                login.Controls.OfType<TextBox>().First().Text = "";
-                signIn.PerformClick();
-                stayedOpen = login.Visible;
-                login.Controls.OfType<TextBox>().First().Text = "tester@127.0.0.1";
-                signIn.PerformClick();
-            };
             try
             {
-                timer.Start();
-                var seen = Ui.Answer(() => Ui.Call(frm, "checkLicense"));
+                var seen = Ui.Answer(() => Ui.Dialog<loginForm>(() => Ui.Call(frm, "checkLicense"), login =>
+                {
+                    var signIn = login.Controls.OfType<Button>().First(b => b.Text == "Sign In");
+                    login.Controls.OfType<TextBox>().First().Text = "";
+                    signIn.PerformClick();
+                    stayedOpen = login.Visible;
+                    login.Controls.OfType<TextBox>().First().Text = "tester@127.0.0.1";
+                    signIn.PerformClick();
+                }));
                 Assert.Equal(new[] { "Please enter your e-mail address." }, seen);
                 Assert.True(stayedOpen);
                 Assert.Equal("tester@127.0.0.1", GlobalVariables.loginID);
@@ -50,7 +44,6 @@ namespace BulkSMSSender.Tests
             }
             finally
             {
-                timer.Dispose();
                 var userInfo = GlobalRegistry.OpenRegistry().CreateSubKey("User Info");
                 if (kept == null) userInfo.DeleteValue("email", false);
                 else userInfo.SetValue("email", kept);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BulkSMSSender;
 using Xunit;
@@ -17,6 +18,19 @@ namespace BulkSMSSender.Tests
     static class Ui
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        [DllImport("libc")]
+        static extern void _exit(int status);
+
+        /// <summary>
+        /// Mono finalizes every form left undisposed (message boxes, dialogs) when the process ends,
+        /// after GDI+ has shut down, and an owned form's finalizer then throws and fails the run:
+        /// the runner's exit code is kept and the process ends before those finalizers.
+        /// </summary>
+        static Ui()
+        {
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => _exit(Environment.ExitCode);
+        }
 
         /// <summary>A main window after InitializeComponent and Form1_Load, not shown (Shown signs in).</summary>
         public static mainFrm Main()
