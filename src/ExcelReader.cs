@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using BulkSMSSender;
 using Excel_Import;
 
 namespace ExcelImport
@@ -15,7 +16,7 @@ namespace ExcelImport
             gs.Open(filename);
             foreach (string[] row in gs.Sheets[0])
             {
-                string number = GetSheets.Digits(row[0]);
+                string number = mainFrm.GetNumberFrom(row[0]);
                 if (number.Length > 0)
                 {
                     lstPhoneNumbers.Items.Add(number, number, 0);

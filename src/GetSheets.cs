@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BulkSMSSender;
 using ExcelDataReader;
@@ -58,14 +57,6 @@ namespace Excel_Import
         }
 
         /// <summary>
-        /// ASCII digits only, as mainFrm.GetNumberFrom keeps them.
-        /// </summary>
-        public static string Digits(string str)
-        {
-            return Regex.Replace(str, "[^0-9]", "");
-        }
-
-        /// <summary>
         /// Adds data rows from..to (1-based, after the header) of the chosen sheet. Each
         /// colIndexes[k] in the message is replaced by the cell of column indexes[k]. In demo mode
         /// the message is cut to 60 characters before that and the demo text appended after, as
@@ -78,7 +69,7 @@ namespace Excel_Import
             List<string[]> sheet = Sheets[Sheet];
             for (int r = from; r <= to && r < sheet.Count; r++)
             {
-                string number = Digits(sheet[r][columnnumber]);
+                string number = mainFrm.GetNumberFrom(sheet[r][columnnumber]);
                 if (number.Length == 0 || (noDuplicates && lstPhoneNumbers.Items.ContainsKey(number)))
                     continue;
                 string text = "";

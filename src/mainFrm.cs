@@ -804,7 +804,7 @@ namespace BulkSMSSender
         /// All ASCII digit runs are joined and everything else is dropped. "+91 (98) 765-4321"
         /// gives "91987654321". Null input, or input with no digits, gives an empty string.
         /// </summary>
-        private string GetNumberFrom(string str)
+        internal static string GetNumberFrom(string str)
         {
             string res = "";
             if (str != null)
