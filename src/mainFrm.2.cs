@@ -1008,6 +1008,11 @@ namespace BulkSMSSender
         /// </summary>
         public void smsstart(List<FinalList> message, List<TcpClient> clients, List<string> idDevice)
         {
+            // i counts the phones served; after Stop no further batch goes out, and the rows
+            // of the batches left keep an empty Status.
+            int i = 0;
+            int total = 0, sent = 0, failed = 0;
+            foreach (FinalList batch in message) total += batch.getEntries().Count;
             try
             {
                 btnAddNumber.Invoke((MethodInvoker)(() =>
@@ -1015,12 +1020,14 @@ namespace BulkSMSSender
                     label1.Text = "";
                     rtfErrorTraceLog.Text = "";
                     pbProcess.Maximum = message.Count;
+                    lbltotalsms.Text = lblsmsinQueue.Text = total.ToString();
+                    lblsent.Text = lblfailed.Text = "0";
+                    lblperc.Text = "0%";
                 }));
-                int i = 0;
-                while (i < message.Count)
+                while (i < message.Count && !GlobalVariables.StopState)
                 {
-                    // A failed connect or write for one phone is swallowed and the loop moves on
-                    // to the next phone. The log line below is written either way.
+                    // A failed connect or write for one phone counts its rows as failed and the
+                    // loop moves on to the next phone. The log line below is written either way.
                     try
                     {
                         clients[i] = new TcpClient();
@@ -1035,6 +1042,7 @@ namespace BulkSMSSender
                             // The bar shows the number of phones already done, not counting the
                             // one being sent now.
                             pbProcess.Value = i;
+                            lblprocessing.Text = idDevice[i];
                         }));
                         // The bytes go out in one Write with no length prefix or terminator, so
                         // only closing the connection marks the end of the JSON.
@@ -1046,9 +1054,11 @@ namespace BulkSMSSender
                         // is closed.
                         System.Threading.Thread.Sleep(5000);
                         clients[i].Close();
+                        sent += message[i].getEntries().Count;
                     }
                     catch
                     {
+                        failed += message[i].getEntries().Count;
                     }
                     finally
                     {
@@ -1057,6 +1067,10 @@ namespace BulkSMSSender
                     rtfErrorTraceLog.Invoke((MethodInvoker)(() =>
                     {
                         rtfErrorTraceLog.Text += "\nSent from..." + message[i].getDevice() + " Count : " + message[i].getEntries().Count;
+                        lblsent.Text = sent.ToString();
+                        lblfailed.Text = failed.ToString();
+                        lblsmsinQueue.Text = (total - sent - failed).ToString();
+                        lblperc.Text = (total == 0 ? 100 : (sent + failed) * 100 / total) + "%";
                     }));
                     i++;
                 }
@@ -1069,37 +1083,34 @@ namespace BulkSMSSender
             {
                 try
                 {
-                    int lst = 0;
+                    int rows = 0;
                     string statusMsg = "";
                     string rowText = "";
                     int phone = 0;
-                    // Walks the recipient rows in order alongside each phone's entries. A row
-                    // marked "Black Listed" is skipped without using up an entry, and every other
-                    // row is labelled with the phone whose batch holds its number.
-                    for (int i = 0; i < message.Count; i++)
+                    lstPhoneNumbers.Invoke((MethodInvoker)(() => { rows = lstPhoneNumbers.Items.Count; }));
+                    // Walks every recipient row in order. A row marked "Black Listed" is logged as
+                    // such, and every other row is labelled with the phone whose batch holds its
+                    // number, unless that batch was not handed over (Stop).
+                    for (int lst = 0; lst < rows; lst++)
                     {
-                        for (int j = 0; j < message[i].getEntries().Count; j++)
+                        lstPhoneNumbers.Invoke((MethodInvoker)(() =>
                         {
-                            lstPhoneNumbers.Invoke((MethodInvoker)(() =>
-                            {
-                                statusMsg = lstPhoneNumbers.Items[lst].SubItems[stind].Text;
-                                rowText = lstPhoneNumbers.Items[lst].SubItems[1].Text;
-                                phone = message.FindIndex(m => m.getEntries().Exists(x => x.Number == lstPhoneNumbers.Items[lst].SubItems[0].Text));
-                            }));
-                            if (statusMsg == "Black Listed")
-                            {
-                                logfileError(lst, rowText, "Black Listed");
-                                j--;
-                                lst += 1;
-                                continue;
-                            }
-                            lstPhoneNumbers.Invoke((MethodInvoker)(() =>
-                            {
-                                lstPhoneNumbers.Items[lst].SubItems[stind].Text = "Sent to " + idDevice[phone]; 
-                            }));
-                            logfileDone(lst, rowText, "Sent to " + idDevice[phone]);
-                            lst += 1;
+                            statusMsg = lstPhoneNumbers.Items[lst].SubItems[stind].Text;
+                            rowText = lstPhoneNumbers.Items[lst].SubItems[1].Text;
+                            phone = message.FindIndex(m => m.getEntries().Exists(x => x.Number == lstPhoneNumbers.Items[lst].SubItems[0].Text));
+                        }));
+                        if (statusMsg == "Black Listed")
+                        {
+                            logfileError(lst, rowText, "Black Listed");
+                            continue;
                         }
+                        if (phone >= i)
+                            continue;
+                        lstPhoneNumbers.Invoke((MethodInvoker)(() =>
+                        {
+                            lstPhoneNumbers.Items[lst].SubItems[stind].Text = "Sent to " + idDevice[phone];
+                        }));
+                        logfileDone(lst, rowText, "Sent to " + idDevice[phone]);
                     }
                 }
                 catch { }

@@ -1000,6 +1000,7 @@ namespace BulkSMSSender
 			{
 				// Keeps the check state unchanged while a job is running.
 				e.NewValue = e.CurrentValue;
+				this.keepCheckState(e);
 				return;
 			}
 			try
@@ -1015,12 +1016,29 @@ namespace BulkSMSSender
 						" Mobile Phones in this version."
 					}), "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					e.NewValue = CheckState.Unchecked;
+					this.keepCheckState(e);
 				}
 			}
 			catch
 			{
 				e.NewValue = CheckState.Unchecked;
+				this.keepCheckState(e);
 			}
+		}
+
+		/// <summary>
+		/// Mono sets the clicked state after ItemCheck whatever NewValue says: the state NewValue
+		/// asks for is put back once the click is done, with ItemCheck detached meanwhile.
+		/// </summary>
+		private void keepCheckState(ItemCheckEventArgs e)
+		{
+			ListViewItem item = this.lstPhoneListMain.Items[e.Index];
+			this.lstPhoneListMain.BeginInvoke((MethodInvoker)delegate
+			{
+				this.lstPhoneListMain.ItemCheck -= this.lstPhoneListMain_ItemCheck;
+				item.Checked = e.NewValue == CheckState.Checked;
+				this.lstPhoneListMain.ItemCheck += this.lstPhoneListMain_ItemCheck;
+			});
 		}
 
 		private void radiobtnFlashSMS_CheckedChanged(object sender, EventArgs e)

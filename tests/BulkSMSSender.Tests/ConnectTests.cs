@@ -50,5 +50,33 @@ namespace BulkSMSSender.Tests
                 frm.Dispose();
             }
         }
+
+        /// <summary>
+        /// A third phone ticked is refused with the message and stays unticked; while a job runs no
+        /// tick changes (Mono applies the click after ItemCheck, so the refusal is put back).
+        /// </summary>
+        [Fact]
+        public void OnlyTwoPhonesCanBeTickedAndNoneWhileBusy()
+        {
+            var frm = Ui.Main();
+            var items = frm.lstPhoneListMain.Items;
+            for (int i = 1; i <= 3; i++)
+                items.Add(new ListViewItem(new[] { "127.0.0." + (i + 1), "Device " + i, "Stand-in", "90", "Connected", "", "" }) { Checked = i < 3 });
+            try
+            {
+                var seen = Ui.Answer(() => items[2].Checked = true);
+                Assert.Equal(new[] { "You can select only 2 Mobile Phones in this version." }, seen);
+                Assert.True(Ui.Pump(() => !items[2].Checked, 2000));
+                GlobalVariables.IsBusy = true;
+                items[0].Checked = false;
+                Assert.True(Ui.Pump(() => items[0].Checked, 2000));
+                Assert.Equal(2, frm.lstPhoneListMain.CheckedItems.Count);
+            }
+            finally
+            {
+                GlobalVariables.IsBusy = false;
+                frm.Dispose();
+            }
+        }
     }
 }

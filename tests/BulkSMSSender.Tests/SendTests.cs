@@ -102,6 +102,43 @@ namespace BulkSMSSender.Tests
             Assert.Equal(new[] { "Sent to Device 1", "Sent to Device 1", "Sent to Device 2", "Sent to Device 2", "Sent to Device 1" }, Statuses(frm));
             Assert.Contains("Sent from...127.0.0.4 Count : 3", frm.rtfErrorTraceLog.Text);
             Assert.Contains("Sent from...127.0.0.5 Count : 2", frm.rtfErrorTraceLog.Text);
+            Assert.Equal(new[] { "5", "0", "5", "0", "100%", "Device 2" }, Counters(frm));
+            frm.Dispose();
+        }
+
+        static string[] Counters(mainFrm frm)
+        {
+            return new[] { "lbltotalsms", "lblsmsinQueue", "lblsent", "lblfailed", "lblperc", "lblprocessing" }.Select(l => Ui.Get<Label>(frm, l).Text).ToArray();
+        }
+
+        [Fact]
+        public void StopDuringTheFirstPhoneSendsNoFurtherBatch()
+        {
+            File.Delete(Log);
+            var frm = Setup("Hello", new[] { "9000000031", "9000000032", "9000000033", "9000000034" }, "127.0.0.4", "127.0.0.5");
+            var phone1 = Phone("127.0.0.4");
+            var phone2 = Phone("127.0.0.5");
+            bool shown = GlobalVariables.logInShown;
+            GlobalVariables.logInShown = true;
+            try
+            {
+                var seen = Ui.Answer(() =>
+                {
+                    Ui.Click(frm, "btnSendSMS_Click");
+                    Assert.True(Ui.Pump(() => Ui.Get<Label>(frm, "label1").Text.Contains("127.0.0.4")));
+                    Ui.Click(frm, "btnStopSMS_Click");
+                    Assert.True(Ui.Pump(() => !Ui.Get<System.Threading.Thread>(frm, "sendsms").IsAlive, 30000));
+                }, "Yes", "OK", "Yes", "OK");
+                Assert.Equal("Do you want to stop Sending SMS?", seen[2]);
+            }
+            finally { GlobalVariables.logInShown = shown; }
+
+            Assert.True(phone1.Wait(1000));
+            Assert.Equal(Batch("Hello" + GlobalVariables.DemoMessage, "9000000031", "9000000032"), phone1.Result);
+            Assert.False(phone2.Wait(1000));
+            Assert.Equal(new[] { "Sent to Device 1", "Sent to Device 1", "", "" }, Statuses(frm));
+            Assert.Equal(new[] { "4", "2", "2", "0", "50%", "Device 1" }, Counters(frm));
+            Assert.Equal(2, File.ReadAllLines(Log).Count(l => l == Dashes));
             frm.Dispose();
         }
 
@@ -180,17 +217,19 @@ namespace BulkSMSSender.Tests
         public void SendingLogsEachRowAndViewLogListsThem()
         {
             File.Delete(Log);
-            var frm = Setup("Hello", new[] { "9000000021", "9000000022", "9000000023" }, "127.0.0.4");
+            var frm = Setup("Hello", new[] { "9000000021", "9000000022", "9000000023", "9000000024" }, "127.0.0.4");
             Assert.Equal(new[] { "The log is empty: no SMS sent yet." }, ViewLog(frm));
 
-            GlobalVariables.BlockedNumbers.Add("9000000022");
+            // Blocked rows between sent rows and after the last one.
+            GlobalVariables.BlockedNumbers.AddRange(new[] { "9000000022", "9000000024" });
             var phone = Phone("127.0.0.4");
             try { Send(frm, "Yes", "OK"); }
-            finally { GlobalVariables.BlockedNumbers.Remove("9000000022"); }
+            finally { GlobalVariables.BlockedNumbers.RemoveAll(n => n == "9000000022" || n == "9000000024"); }
 
             string text = "Hello" + GlobalVariables.DemoMessage;
-            Assert.Equal(3, File.ReadAllLines(Log).Count(l => l == Dashes));
-            Assert.Equal(new[] { "9000000021|Sent to Device 1|" + text, "9000000022|Black Listed|" + text, "9000000023|Sent to Device 1|" + text, "3 record(s)." }, ViewLog(frm));
+            Assert.Equal(4, File.ReadAllLines(Log).Count(l => l == Dashes));
+            Assert.Equal(new[] { "9000000021|Sent to Device 1|" + text, "9000000022|Black Listed|" + text, "9000000023|Sent to Device 1|" + text,
+                "9000000024|Black Listed|" + text, "4 record(s)." }, ViewLog(frm));
             frm.Dispose();
         }
     }
