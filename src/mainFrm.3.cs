@@ -402,8 +402,8 @@ namespace BulkSMSSender
 					this.textBox3.Left = this.lvisub.Bounds.Left;
 					this.textBox3.Top = this.lvisub.Bounds.Top;
 					this.textBox3.Text = this.lvisub.Text;
-					this.textBox3.Focus();
 					this.textBox3.Visible = true;
+					this.textBox3.Focus();
 					return;
 				}
 				this.lvisub = null;
@@ -446,9 +446,8 @@ namespace BulkSMSSender
 						}
 						for (int i = 1; i < this.lstPhoneNumbers.Columns.Count; i++)
 						{
-							// Each field's starting value in vars is its column index, taken from
-							// column 1 onward.
-							this.vars.Add(this.lstPhoneNumbers.Columns[i].Text, i);
+							// Each field, from column 1 onward, starts again at row 0.
+							this.vars.Add(this.lstPhoneNumbers.Columns[i].Text, 0);
 						}
 						if (this.cmbFieldName.Items.Count > 0)
 						{
@@ -795,6 +794,7 @@ namespace BulkSMSSender
 				{
 					this.lstPhoneNumbers.Items.Clear();
 					this.cmbFieldName.Items.Clear();
+					this.cmbFieldName.Items.Add("Select Column");
 					this.cmbCustomField.Items.Clear();
 					this.cmbCustomField.Items.Add("Phone Numbers");
 					this.cmbCustomField.Text = "Phone Numbers";

@@ -584,7 +584,7 @@ namespace BulkSMSSender
                     this.label20.Text = "     PLAIN SMS TEXT : " + Count;
                     return;
                 }
-                if (Count < 160)
+                if (Count <= 160)
                 {
                     this.lblSMSChars.Text = "Chars left : " + (160L - Count);
                     this.label20.Text = "     PLAIN SMS TEXT : " + Count;
@@ -611,7 +611,7 @@ namespace BulkSMSSender
                     return;
 
                 }
-                if (Count < 70)
+                if (Count <= 70)
                 {
                     this.lblSMSChars.Text = "Chars left : " + (70L - Count);
                     this.label20.Text = "     SPECIAL SMS TEXT : " + Count;

@@ -711,7 +711,8 @@ namespace BulkSMSSender
                     GlobalVariables.IsBusy = true;
                     bool hasDuplicate = false;
                     List<string> storeValues = new List<string>();
-                    foreach (ListViewItem i in lstPhoneNumbers.Items)
+                    // A copy is walked: Mono's walk of the live list skips the row after a removed one.
+                    foreach (ListViewItem i in lstPhoneNumbers.Items.Cast<ListViewItem>().ToList())
                     {
                         if (!storeValues.Contains(i.Text))
                             storeValues.Add(i.Text);

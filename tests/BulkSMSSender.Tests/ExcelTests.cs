@@ -82,9 +82,10 @@ namespace BulkSMSSender.Tests
         }
 
         [Fact]
-        public void CustomizeSmsOkNeedsAFileAndCancelAddsNothing()
+        public void CustomizeSmsOkNeedsAFileAndCancelAfterClearingLeavesFieldsInTheirColumns()
         {
             var frm = Ui.Main();
+            NumberListTests.Add(frm, "5550100");
             string csv = Temp(".csv");
             File.WriteAllText(csv, "Mobile,Name\n5550101,Ann\n");
             bool stayed = false;
@@ -98,10 +99,19 @@ namespace BulkSMSSender.Tests
                     Ui.Get<ComboBox>(f, "cmbNumberColumn").SelectedIndex = 0;
                     Ui.Get<TextBox>(f, "txtMessage").Text = "Hi";
                     Ui.Get<Button>(f, "btnCancel").PerformClick();
-                });
-                Assert.Equal(new[] { "Please choose an Excel or CSV file." }, seen);
+                }, "Yes", "OK");
+                Assert.Equal(new[] { "List already contains some data. Do you want to remove that data?", "Please choose an Excel or CSV file." }, seen);
                 Assert.True(stayed);
                 Assert.Empty(frm.lstPhoneNumbers.Items);
+
+                // Custom Fields on the cleared list writes a value in its own column.
+                NumberListTests.Add(frm, "5550101");
+                Ui.Click(frm, "btnShowField_Click");
+                Ui.Get<TextBox>(frm, "txtFieldname").Text = "City";
+                Ui.Click(frm, "btnAddField_Click");
+                Ui.Get<TextBox>(frm, "txtFieldValue").Text = "Pune";
+                Ui.Click(frm, "btnInsertValueInField_Click");
+                Assert.Equal(new[] { "5550101", "", "Pune" }, frm.lstPhoneNumbers.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
             }
             finally
             {

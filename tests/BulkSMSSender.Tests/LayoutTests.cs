@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -27,16 +28,25 @@ namespace BulkSMSSender.Tests
         }
 
         [Fact]
-        public void EnterInCellEditorCommitsTheCell()
+        public void ClickedCellTakesTypingAndEnterCommitsIt()
         {
             var frm = Ui.Main();
-            var row = frm.lstPhoneNumbers.Items.Add("5551234");
-            row.SubItems.Add("Hello");
-            Ui.Set(frm, "lvisub", row.SubItems[1]);
+            // Shown as the user sees it (a hidden window takes no focus), without the sign-in.
+            frm.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), frm, "mainFrm_Shown");
+            frm.Show();
+            NumberListTests.Add(frm, "5551234", "Asha");
+            frm.lstPhoneNumbers.Columns.Add("City", "City", 80);
+            var row = frm.lstPhoneNumbers.Items[0];
+            row.SubItems.Add("Pune");
+            row.Selected = true;
+            var cell = row.SubItems[3].Bounds;
+            Ui.Call(frm, "lstPhoneNumbers_MouseClick", frm.lstPhoneNumbers, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
             var box = Ui.Get<TextBox>(frm, "textBox3");
-            box.Text = "Hi there";
+            Assert.True(box.Focused);
+            Assert.Equal("Pune", box.Text);
+            box.Text = "Goa";
             Ui.Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-            Assert.Equal("Hi there", row.SubItems[1].Text);
+            Assert.Equal("Goa", row.SubItems[3].Text);
             frm.Dispose();
         }
     }

@@ -53,7 +53,7 @@ namespace BulkSMSSender.Tests
         {
             var frm = Ui.Main();
             var count = Ui.Get<Label>(frm, "lblNumberCount");
-            Assert.Empty(Add(frm, "11111,22222,11111,33333"));
+            Assert.Empty(Add(frm, "11111,22222,11111,11111,33333"));
             var seen = Ui.Answer(() =>
             {
                 Ui.Click(frm, "btnRemoveDuplicate_Click");

@@ -111,11 +111,18 @@ namespace BulkSMSSender.Tests
             Ui.Click(frm, "btnShowField_Click");
             Ui.Get<TextBox>(frm, "txtFieldname").Text = "City";
             Ui.Click(frm, "btnAddField_Click");
-            foreach (var city in new[] { "Pune", "Goa" })
+            // The panel closed and opened again: the field still starts at the first row.
+            Ui.Click(frm, "btnCustomFeildDone_Click");
+            Ui.Click(frm, "btnShowField_Click");
+            Ui.Get<ComboBox>(frm, "cmbFieldName").SelectedItem = "City";
+            Assert.Empty(Ui.Answer(() =>
             {
-                Ui.Get<TextBox>(frm, "txtFieldValue").Text = city;
-                Ui.Click(frm, "btnInsertValueInField_Click");
-            }
+                foreach (var city in new[] { "Pune", "Goa" })
+                {
+                    Ui.Get<TextBox>(frm, "txtFieldValue").Text = city;
+                    Ui.Click(frm, "btnInsertValueInField_Click");
+                }
+            }));
             Assert.Equal(new[] { "Phone Numbers", "Message Preview", "City" }, Headers(frm));
             Assert.Equal(new[] { "Pune", "Goa", "" }, NumberListTests.Column(frm, 2));
             Assert.Contains("City", Ui.Get<ListBox>(frm, "cmbCustomField").Items.Cast<string>());
