@@ -792,13 +792,7 @@ namespace BulkSMSSender
 				// them.
 				if (this.lstPhoneNumbers.Items.Count > 0 && MessageBox.Show("List already contains some data. Do you want to remove that data?", "Bulk SMS Sender", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
-					this.lstPhoneNumbers.Items.Clear();
-					this.cmbFieldName.Items.Clear();
-					this.cmbFieldName.Items.Add("Select Column");
-					this.cmbCustomField.Items.Clear();
-					this.cmbCustomField.Items.Add("Phone Numbers");
-					this.cmbCustomField.Text = "Phone Numbers";
-					this.lblNumberCount.Text = "0";
+					this.Remove_All();
 				}
 				if (this.lstPhoneNumbers.Columns.ContainsKey("Status"))
 				{

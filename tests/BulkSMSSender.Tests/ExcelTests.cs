@@ -86,6 +86,9 @@ namespace BulkSMSSender.Tests
         {
             var frm = Ui.Main();
             NumberListTests.Add(frm, "5550100");
+            Ui.Click(frm, "btnShowField_Click");
+            Ui.Get<TextBox>(frm, "txtFieldname").Text = "City";
+            Ui.Click(frm, "btnAddField_Click");
             string csv = Temp(".csv");
             File.WriteAllText(csv, "Mobile,Name\n5550101,Ann\n");
             bool stayed = false;
@@ -104,14 +107,14 @@ namespace BulkSMSSender.Tests
                 Assert.True(stayed);
                 Assert.Empty(frm.lstPhoneNumbers.Items);
 
-                // Custom Fields on the cleared list writes a value in its own column.
+                // Clearing dropped the old City column, so a new field writes in its own column.
                 NumberListTests.Add(frm, "5550101");
-                Ui.Click(frm, "btnShowField_Click");
-                Ui.Get<TextBox>(frm, "txtFieldname").Text = "City";
+                Ui.Get<TextBox>(frm, "txtFieldname").Text = "Branch";
                 Ui.Click(frm, "btnAddField_Click");
-                Ui.Get<TextBox>(frm, "txtFieldValue").Text = "Pune";
+                Ui.Get<TextBox>(frm, "txtFieldValue").Text = "North";
                 Ui.Click(frm, "btnInsertValueInField_Click");
-                Assert.Equal(new[] { "5550101", "", "Pune" }, frm.lstPhoneNumbers.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                Assert.Equal(new[] { "Phone Numbers", "Message Preview", "Branch" }, frm.lstPhoneNumbers.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal(new[] { "5550101", "", "North" }, frm.lstPhoneNumbers.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
             }
             finally
             {
