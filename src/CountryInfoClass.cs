@@ -315,7 +315,9 @@ namespace BulkSMSSender {
 
                     }
 
-                    // After this reassignment, the finally block closes the subkey.
+                    // The product key is closed here. After this reassignment, the finally block
+                    // closes the subkey.
+                    baseKey.Close();
                     baseKey = countryKey;
                     // The dictionary is built from what the registry holds, not from the defaults,
                     // so it always reflects the current saved list.
@@ -357,7 +359,9 @@ namespace BulkSMSSender {
 
                 // This returns null when the subkey does not exist. Exceptions while opening or
                 // writing are turned into SaveFailed by the catch below.
-                baseKey = baseKey.OpenSubKey("countryPrefix", true);
+                RegistryKey productKey = baseKey;
+                baseKey = productKey.OpenSubKey("countryPrefix", true);
+                productKey.Close();
                 if (baseKey == null)
                     return SaveFailed();
 
@@ -403,7 +407,9 @@ namespace BulkSMSSender {
             try {
                 baseKey = GlobalRegistry.OpenRegistry();
                 if (baseKey == null) return 0;
-                baseKey = baseKey.OpenSubKey("countryPrefix", true);
+                RegistryKey productKey = baseKey;
+                baseKey = productKey.OpenSubKey("countryPrefix", true);
+                productKey.Close();
 
                 if (baseKey == null) return 0;
 
@@ -443,7 +449,9 @@ namespace BulkSMSSender {
 
             try {
                 baseKey = GlobalRegistry.OpenRegistry();
-                baseKey = baseKey.OpenSubKey("countryPrefix", true);
+                RegistryKey productKey = baseKey;
+                baseKey = productKey?.OpenSubKey("countryPrefix", true);
+                productKey?.Close();
 
                 if (baseKey != null) {
                     // DeleteValue throws if Key is not a value in the subkey. With no catch here,

@@ -20,6 +20,7 @@ namespace BulkSMSSender
                 SubKey = key.OpenSubKey(GlobalVariables.super_category, true);
                 if (SubKey == null)
                     SubKey = key.CreateSubKey(GlobalVariables.super_category);
+                key.Close();
                 key = SubKey;
                 SubKey = key.OpenSubKey(GlobalVariables.ProductRegistryKey, true);
 

@@ -13,7 +13,7 @@ namespace BulkSMSSender
 
             for (int i = 1; i <= 24; i++)
             {
-                int num = rand.Next(1, 35);
+                int num = rand.Next(1, 36);
                 UID += assign_rand_value(num);
             }
 

@@ -108,8 +108,8 @@ namespace BulkSMSSender
                 request = (HttpWebRequest)WebRequest.Create(url);
                 response = request.GetResponse();
                 Stream stream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(stream);
-                Source = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(stream))
+                    Source = reader.ReadToEnd();
                 request.Abort();
             }
             catch
@@ -125,8 +125,8 @@ namespace BulkSMSSender
                 request = (HttpWebRequest)WebRequest.Create(url);
                 response = request.GetResponse();
                 Stream stream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(stream);
-                getsource = reader.ReadToEnd();
+                using (StreamReader reader = new StreamReader(stream))
+                    getsource = reader.ReadToEnd();
                 request.Abort();
             }
             catch
