@@ -224,7 +224,7 @@ namespace BulkSMSSender
                         }
                         try
                         {
-                            lblNumberCount.Text = lstPhoneNumbers.Items.Count.ToString();
+                            lblNumberCount.Invoke((MethodInvoker)(() => lblNumberCount.Text = lstPhoneNumbers.Items.Count.ToString()));
                         }
                         catch { }
                     }
@@ -280,7 +280,9 @@ namespace BulkSMSSender
                 string line;
                 string val = "";
                 string mid = "";
-                int k = 0;
+                // k starts past the last row, as it is set after each record, so no row gets a
+                // cell added.
+                int k = lstPhoneNumbers.Items.Count;
                 int i = 0;
 
                 // Read the file and display it line by line.
@@ -681,7 +683,7 @@ namespace BulkSMSSender
                 // Checks both the raw number and the number with new_prefix taken out, so a
                 // blocked entry stored either way still matches.
                 if (new_prefix.Length > 0 && number.StartsWith(new_prefix))
-                    number = number.Replace(new_prefix, "");
+                    number = number.Substring(new_prefix.Length);
                 if (GlobalVariables.BlockedNumbers.Contains(lstPhoneNumbers.Items[i].SubItems[0].Text) || GlobalVariables.BlockedNumbers.Contains(number))
                 {
                     // Set on and then off so the whole row turns red and the Status cell can still
@@ -984,7 +986,7 @@ namespace BulkSMSSender
                             lstPhoneNumbers.Focus();
                             groupBoxsendsms.Visible = false;
                             tableLayoutPanel1.Enabled = true;
-                            MessageBox.Show("Message sent to selected mobiles.");
+                            MessageBox.Show(lblfailed.Text == "0" ? "Message sent to selected mobiles." : lblfailed.Text + " message(s) could not be sent. Check the Status column.");
                             // autoClearList was taken from the check box when sending started. It
                             // clears the phone list, not the recipients.
                             if (autoClearList)
@@ -1012,6 +1014,7 @@ namespace BulkSMSSender
             // of the batches left keep an empty Status.
             int i = 0;
             int total = 0, sent = 0, failed = 0;
+            bool[] failedBatch = new bool[message.Count];
             foreach (FinalList batch in message) total += batch.getEntries().Count;
             try
             {
@@ -1030,6 +1033,7 @@ namespace BulkSMSSender
                     // loop moves on to the next phone. The log line below is written either way.
                     try
                     {
+                        clients[i].Close();
                         clients[i] = new TcpClient();
                         clients[i].Connect(message[i].getDevice(), 11001);
                         // The payload is a JSON array of objects with Number and Text keys.
@@ -1053,16 +1057,16 @@ namespace BulkSMSSender
                         // Each phone holds the run for at least five seconds before its connection
                         // is closed.
                         System.Threading.Thread.Sleep(5000);
-                        clients[i].Close();
                         sent += message[i].getEntries().Count;
                     }
                     catch
                     {
                         failed += message[i].getEntries().Count;
+                        failedBatch[i] = true;
                     }
                     finally
                     {
-
+                        clients[i].Close();
                     }
                     rtfErrorTraceLog.Invoke((MethodInvoker)(() =>
                     {
@@ -1090,7 +1094,7 @@ namespace BulkSMSSender
                     lstPhoneNumbers.Invoke((MethodInvoker)(() => { rows = lstPhoneNumbers.Items.Count; }));
                     // Walks every recipient row in order. A row marked "Black Listed" is logged as
                     // such, and every other row is labelled with the phone whose batch holds its
-                    // number, unless that batch was not handed over (Stop).
+                    // number, as sent or failed, unless that batch was not tried (Stop).
                     for (int lst = 0; lst < rows; lst++)
                     {
                         lstPhoneNumbers.Invoke((MethodInvoker)(() =>
@@ -1106,11 +1110,12 @@ namespace BulkSMSSender
                         }
                         if (phone >= i)
                             continue;
+                        string status = (failedBatch[phone] ? "Failed on " : "Sent to ") + idDevice[phone];
                         lstPhoneNumbers.Invoke((MethodInvoker)(() =>
                         {
-                            lstPhoneNumbers.Items[lst].SubItems[stind].Text = "Sent to " + idDevice[phone];
+                            lstPhoneNumbers.Items[lst].SubItems[stind].Text = status;
                         }));
-                        logfileDone(lst, rowText, "Sent to " + idDevice[phone]);
+                        logfileDone(lst, rowText, status);
                     }
                 }
                 catch { }

@@ -88,6 +88,7 @@ namespace BulkSMSSender
 					}
 					text = streamReader.ReadLine();
 				}
+				streamReader.Close();
 				if (num == 0)
 				{
 					this.groupBox1.Invoke(new MethodInvoker(delegate()
@@ -188,7 +189,7 @@ namespace BulkSMSSender
 				{
 					MessageBox.Show("Message Preview can not be deleted!");
 				}
-				else if (this.cmbFieldName.Text != "" || this.cmbFieldName.Text != "Select Column")
+				else if (this.cmbFieldName.Text != "" && this.cmbFieldName.Text != "Select Column")
 				{
 					try
 					{
@@ -207,12 +208,13 @@ namespace BulkSMSSender
 						((ListViewItem)obj).SubItems.RemoveAt(index);
 					}
 					// Removing from cmbCustomField first matters. Removing the selected item from
-					// cmbFieldName changes cmbFieldName.Text.
+					// cmbFieldName changes cmbFieldName.Text. "Select Column" is then selected, so
+					// no value goes into a column until a field is chosen.
 					this.cmbCustomField.Items.Remove(this.cmbFieldName.Text);
 					this.cmbFieldName.Items.Remove(this.cmbFieldName.Text);
+					this.cmbFieldName.SelectedIndex = 0;
 					if (this.cmbFieldName.Items.Count == 1)
 					{
-						this.cmbFieldName.SelectedIndex = 0;
 						this.groupBox15.Enabled = false;
 						this.btnLoadValueFromFile.Enabled = false;
 					}
@@ -307,7 +309,7 @@ namespace BulkSMSSender
 							this.btnLoadValueFromFile.Enabled = true;
 							for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k = num2 + 1)
 							{
-								if (!this.cmbCustomField.Items.Contains(this.lstPhoneNumbers.Columns[k].Text))
+								if (!this.cmbCustomField.Items.Contains(this.lstPhoneNumbers.Columns[k].Text) && this.lstPhoneNumbers.Columns[k].Text != "Message Preview")
 								{
 									this.cmbCustomField.Items.Add(this.lstPhoneNumbers.Columns[k].Text);
 								}

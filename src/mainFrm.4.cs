@@ -578,9 +578,10 @@ namespace BulkSMSSender
                 if (Count > 160)
                 {
                     // 0x99 is 153, the per-part size once split. For 200 characters, 200 % 153 =
-                    // 47, so "Chars left" shows 160 - 47 = 113.
+                    // 47, so "Chars left" shows 153 - 47 = 106; for 306, the parts are full and it
+                    // shows 0.
                     int num3 = Count % 0x99;
-                    this.lblSMSChars.Text = "Chars left : " + (160 - num3);
+                    this.lblSMSChars.Text = "Chars left : " + (0x99 - num3) % 0x99;
                     this.label20.Text = "     PLAIN SMS TEXT : " + Count;
                     return;
                 }
@@ -603,10 +604,10 @@ namespace BulkSMSSender
 
                 if (Count > 70)
                 {
-                    // 0x43 is 67. For 100 characters, 100 % 67 = 33, so "Chars left" shows 70 - 33
-                    // = 37.
+                    // 0x43 is 67. For 100 characters, 100 % 67 = 33, so "Chars left" shows 67 - 33
+                    // = 34.
                     int num4 = Count % 0x43;
-                    this.lblSMSChars.Text = "Chars left : " + (70L - num4);
+                    this.lblSMSChars.Text = "Chars left : " + (0x43 - num4) % 0x43;
                     this.label20.Text = "     SPECIAL SMS TEXT : " + Count;
                     return;
 
@@ -626,12 +627,12 @@ namespace BulkSMSSender
             if (length > 160)
             {
                 // This counter uses a flat 160 per SMS. For 350 characters, num2 = 2 and num3 =
-                // 30, so the label reads "130 CHARACTERS LEFT" and "3 SMS".
-                int num2 = length / 160;
-                int num3 = length % 160;
+                // 30, so the label reads "130 CHARACTERS LEFT" and "3 SMS"; 320 reads 0 and 2 SMS.
+                int num2 = (length - 1) / 160;
+                int num3 = (length - 1) % 160 + 1;
                 this.label28.Text = "SMS text (" + (160 - num3) + " CHARACTERS LEFT) " + (1 + num2) + " SMS";
             }
-            else if (length < 160)
+            else if (length <= 160)
             {
                 this.label28.Text = "SMS text (" + (160 - length) + " CHARACTERS LEFT) ";
             }
@@ -937,16 +938,16 @@ namespace BulkSMSSender
 
         private void button4_Click(object sender, EventArgs e)
         {
-            if (txtPrefix.Text.Trim() == "" || txtCountry.Text.Trim() == "")
+            // A prefix that is not a number, such as pasted text or one too long for an int, is
+            // refused like a blank one.
+            int prefix;
+            if (txtPrefix.Text.Trim() == "" || txtCountry.Text.Trim() == "" || !int.TryParse(txtPrefix.Text.Trim(), out prefix))
             {
                 MessageBox.Show("Please enter prefix of country OR country name.", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
             string Country = txtCountry.Text.Trim();
-            // Convert.ToInt32 throws on non-numeric text. The empty check above only rules out
-            // blank input.
-            int prefix = Convert.ToInt32(txtPrefix.Text.ToString().ToString());
             int Response = CountryInfoClass.EnterNewCountryPrefix(Country, prefix);
             // A positive response means the country was stored. Selecting the new entry fires
             // SelectedIndexChanged, which fills the prefix fields.

@@ -545,9 +545,11 @@ namespace BulkSMSSender
             }
             finally
             {
-                // The subkey and the root key are closed even when a read above has thrown.
+                // The subkeys and the root key are closed even when a read above has thrown.
                 if (subreg != null)
                     subreg.Close();
+                if (selectedSet != null)
+                    selectedSet.Close();
 
                 if (reg != null)
                     reg.Close();

@@ -87,6 +87,11 @@ namespace BulkSMSSender.Tests
             Ui.Click(frm, "btnShowPrefix_Click");
             Ui.Click(frm, "btnAddNewPrfix_Click");
             Assert.Equal(new[] { "Please enter prefix of country OR country name." }, Ui.Answer(() => Ui.Click(frm, "button4_Click")));
+            // Typing takes digits only, but too many of them are no int.
+            Ui.Get<TextBox>(frm, "txtCountry").Text = "Jobtest Atoll";
+            Ui.Get<TextBox>(frm, "txtPrefix").Text = "12345678901";
+            Assert.Equal(new[] { "Please enter prefix of country OR country name." }, Ui.Answer(() => Ui.Click(frm, "button4_Click")));
+            Assert.DoesNotContain("Jobtest Atoll", Ui.Get<ComboBox>(frm, "cmbPrefix").Items.Cast<string>());
             Ui.Get<TextBox>(frm, "txtCountry").Text = "India";
             Ui.Get<TextBox>(frm, "txtPrefix").Text = "91";
             Assert.Equal(new[] { "Country Name is Already Exist!" }, Ui.Answer(() => Ui.Click(frm, "button4_Click")));

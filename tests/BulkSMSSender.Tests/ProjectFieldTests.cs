@@ -127,6 +127,17 @@ namespace BulkSMSSender.Tests
             Assert.Equal(new[] { "Pune", "Goa", "" }, NumberListTests.Column(frm, 2));
             Assert.Contains("City", Ui.Get<ListBox>(frm, "cmbCustomField").Items.Cast<string>());
 
+            // A second field deleted leaves "Select Column" chosen: a value typed then fills no column.
+            Ui.Get<TextBox>(frm, "txtFieldname").Text = "Shop";
+            Ui.Click(frm, "btnAddField_Click");
+            Ui.Click(frm, "btnDeleteField_Click");
+            Assert.Equal("Select Column", Ui.Get<ComboBox>(frm, "cmbFieldName").Text);
+            Assert.False(Ui.Get<Button>(frm, "btnLoadValueFromFile").Enabled);
+            Ui.Get<TextBox>(frm, "txtFieldValue").Text = "Goa";
+            Ui.Call(frm, "txtFieldValue_KeyDown", frm, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "11111", "22222", "33333" }, NumberListTests.Column(frm, 0));
+
+            Ui.Get<ComboBox>(frm, "cmbFieldName").SelectedItem = "City";
             Ui.Click(frm, "btnDeleteField_Click");
             Assert.Equal(new[] { "Phone Numbers", "Message Preview" }, Headers(frm));
             Assert.All(Cells(frm), r => Assert.Equal(2, r.Length));

@@ -57,13 +57,13 @@ namespace BulkSMSSender.Tests
         }
 
         /// <summary>Presses Send SMS as signed in, answers its boxes and waits for the worker.</summary>
-        static void Send(mainFrm frm, params string[] answers)
+        static List<string> Send(mainFrm frm, params string[] answers)
         {
             bool shown = GlobalVariables.logInShown;
             GlobalVariables.logInShown = true;
             try
             {
-                Ui.Answer(() =>
+                return Ui.Answer(() =>
                 {
                     Ui.Click(frm, "btnSendSMS_Click");
                     Assert.True(Ui.Pump(() => !GlobalVariables.IsBusy, 30000));
@@ -109,6 +109,24 @@ namespace BulkSMSSender.Tests
         static string[] Counters(mainFrm frm)
         {
             return new[] { "lbltotalsms", "lblsmsinQueue", "lblsent", "lblfailed", "lblperc", "lblprocessing" }.Select(l => Ui.Get<Label>(frm, l).Text).ToArray();
+        }
+
+        [Fact]
+        public void RowsOfAPhoneThatCannotBeReachedAreMarkedFailed()
+        {
+            File.Delete(Log);
+            // Nothing listens on 127.0.0.6, so the second phone's connect is refused.
+            var frm = Setup("Hello", new[] { "9000000041", "9000000042", "9000000043", "9000000044" }, "127.0.0.4", "127.0.0.6");
+            var phone1 = Phone("127.0.0.4");
+
+            var seen = Send(frm, "Yes", "OK");
+
+            Assert.True(phone1.Wait(1000));
+            Assert.Equal(new[] { "Sent to Device 1", "Sent to Device 1", "Failed on Device 2", "Failed on Device 2" }, Statuses(frm));
+            Assert.Equal(new[] { "2", "2" }, Counters(frm).Skip(2).Take(2));
+            Assert.Equal("2 message(s) could not be sent. Check the Status column.", seen.Last());
+            Assert.Equal(2, File.ReadAllLines(Log).Count(l => l == "Failed on Device 2"));
+            frm.Dispose();
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace BulkSMSSender.Tests
             sms.Text = new string('a', 160);
             Assert.Equal(new[] { "Encoding : ASCII", "SMS Part : 1", "Chars left : 0" }, Labels(frm));
             sms.Text = new string('你', 100);
-            Assert.Equal(new[] { "Encoding : Unicode", "SMS Part : 2", "Chars left : 37" }, Labels(frm));
+            Assert.Equal(new[] { "Encoding : Unicode", "SMS Part : 2", "Chars left : 34" }, Labels(frm));
             sms.Text = new string('你', 70);
             Assert.Equal(new[] { "Encoding : Unicode", "SMS Part : 1", "Chars left : 0" }, Labels(frm));
             frm.Dispose();
