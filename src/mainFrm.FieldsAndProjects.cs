@@ -31,7 +31,7 @@ namespace BulkSMSSender
 			{
 				try
 				{
-					ThreadStart threadStart = (ThreadStart)delegate()
+					ThreadStart threadStart = delegate()
 					{
 						this.loadnumber1(openFileDialog.FileName);
 					};
@@ -49,12 +49,10 @@ namespace BulkSMSSender
 		{
 			try
 			{
-				int num = 0;
+				int lines = 0;
 				StreamReader streamReader = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
-				string text = "";
-				text = streamReader.ReadLine();
-				int num2 = 0;
-				while (text != null)
+				string line = streamReader.ReadLine();
+				while (line != null)
 				{
 					try
 					{
@@ -66,13 +64,8 @@ namespace BulkSMSSender
 								// field's column, offset by one because column 0 holds the phone
 								// numbers. vh is then advanced and stored in vars under the field
 								// name, so switching fields resumes at each field's own next row.
-								this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = text;
-								Dictionary<string, int> dictionary = this.vars;
-								string key = this.cmbFieldName.Text;
-								mainFrm mainFrm = this;
-								int num3 = mainFrm.vh + 1;
-								mainFrm.vh = num3;
-								dictionary[key] = num3;
+								this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = line;
+								this.vars[this.cmbFieldName.Text] = ++this.vh;
 							}
 							catch
 							{
@@ -80,16 +73,15 @@ namespace BulkSMSSender
 						}));
 						// Counts lines read, not values written. Lines beyond the last row throw
 						// inside the Invoke and are dropped, but they still count here.
-						num2++;
-						num++;
+						lines++;
 					}
 					catch
 					{
 					}
-					text = streamReader.ReadLine();
+					line = streamReader.ReadLine();
 				}
 				streamReader.Close();
-				if (num == 0)
+				if (lines == 0)
 				{
 					this.groupBox1.Invoke(new MethodInvoker(delegate()
 					{
@@ -108,22 +100,17 @@ namespace BulkSMSSender
 		{
 			try
 			{
-				bool flag = false;
+				bool exists = false;
 				if (this.txtFieldname.Text.Length > 0)
 				{
-					ListView.ColumnHeaderCollection columns = this.lstPhoneNumbers.Columns;
-					int i = 0;
-					int num2;
-					while (i < columns.Count)
+					foreach (ColumnHeader column in this.lstPhoneNumbers.Columns)
 					{
-						if (columns[i].Text == this.txtFieldname.Text)
+						if (column.Text == this.txtFieldname.Text)
 						{
-							flag = true;
+							exists = true;
 						}
-						num2 = i;
-						i = num2 + 1;
 					}
-					if (!flag)
+					if (!exists)
 					{
 						this.lstPhoneNumbers.Columns.Add(this.txtFieldname.Text, this.txtFieldname.Text);
 						int index = this.lstPhoneNumbers.Columns.IndexOfKey(this.txtFieldname.Text);
@@ -132,10 +119,9 @@ namespace BulkSMSSender
 							// Rows may have fewer sub-items than the new column index, so this can
 							// throw part way through. The sub-items added below are what give
 							// every row a cell for the new column.
-							for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j = num2 + 1)
+							for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j++)
 							{
 								this.lstPhoneNumbers.Items[j].SubItems[index].Text = "";
-								num2 = j;
 							}
 						}
 						catch
@@ -146,23 +132,22 @@ namespace BulkSMSSender
 						// throws if the key already exists, and the outer catch then skips the
 						// remaining steps.
 						this.vars.Add(this.txtFieldname.Text, 0);
-						foreach (object obj in this.lstPhoneNumbers.Items)
+						foreach (ListViewItem item in this.lstPhoneNumbers.Items)
 						{
-							((ListViewItem)obj).SubItems.Add("");
+							item.SubItems.Add("");
 						}
 						this.cmbFieldName.Items.Add(this.txtFieldname.Text);
 						this.cmbFieldName.Text = this.txtFieldname.Text;
 						this.cmbFieldName.SelectedIndex = this.cmbFieldName.Items.Count - 1;
 						this.groupBox15.Enabled = true;
 						this.btnLoadValueFromFile.Enabled = true;
-						for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k = num2 + 1)
+						for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k++)
 						{
 							// "Message Preview" is not offered as a custom field.
 							if (!this.cmbCustomField.Items.Contains(this.lstPhoneNumbers.Columns[k].Text) && this.lstPhoneNumbers.Columns[k].Text != "Message Preview")
 							{
 								this.cmbCustomField.Items.Add(this.lstPhoneNumbers.Columns[k].Text);
 							}
-							num2 = k;
 						}
 						this.txtFieldname.Text = "";
 					}
@@ -203,9 +188,9 @@ namespace BulkSMSSender
 					// which keeps cells aligned with headers.
 					int index = this.lstPhoneNumbers.Columns[this.cmbFieldName.Text].Index;
 					this.lstPhoneNumbers.Columns.RemoveByKey(this.cmbFieldName.Text);
-					foreach (object obj in this.lstPhoneNumbers.Items)
+					foreach (ListViewItem item in this.lstPhoneNumbers.Items)
 					{
-						((ListViewItem)obj).SubItems.RemoveAt(index);
+						item.SubItems.RemoveAt(index);
 					}
 					// Removing from cmbCustomField first matters. Removing the selected item from
 					// cmbFieldName changes cmbFieldName.Text. "Select Column" is then selected, so
@@ -239,12 +224,7 @@ namespace BulkSMSSender
 					// Past the last row, the index throws and the catch reports that there are not
 					// enough numbers. The cursor only moves after a successful write.
 					this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = this.txtFieldValue.Text;
-					Dictionary<string, int> dictionary = this.vars;
-					string key = this.cmbFieldName.Text;
-					mainFrm mainFrm = this;
-					int num = mainFrm.vh + 1;
-					mainFrm.vh = num;
-					dictionary[key] = num;
+					this.vars[this.cmbFieldName.Text] = ++this.vh;
 					this.txtFieldValue.Text = "";
 					this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
 				}
@@ -267,53 +247,46 @@ namespace BulkSMSSender
 			{
 				try
 				{
-					bool flag = false;
+					bool exists = false;
 					if (this.txtFieldname.Text.Length > 0)
 					{
-						ListView.ColumnHeaderCollection columns = this.lstPhoneNumbers.Columns;
-						int i = 0;
-						int num2;
-						while (i < columns.Count)
+						foreach (ColumnHeader column in this.lstPhoneNumbers.Columns)
 						{
-							if (columns[i].Text == this.txtFieldname.Text)
+							if (column.Text == this.txtFieldname.Text)
 							{
-								flag = true;
+								exists = true;
 							}
-							num2 = i;
-							i = num2 + 1;
 						}
-						if (!flag)
+						if (!exists)
 						{
 							this.lstPhoneNumbers.Columns.Add(this.txtFieldname.Text, this.txtFieldname.Text);
 							int index = this.lstPhoneNumbers.Columns.IndexOfKey(this.txtFieldname.Text);
 							try
 							{
-								for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j = num2 + 1)
+								for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j++)
 								{
 									this.lstPhoneNumbers.Items[j].SubItems[index].Text = "";
-									num2 = j;
 								}
 							}
 							catch
 							{
 							}
 							this.vars.Add(this.txtFieldname.Text, 0);
-							foreach (object obj in this.lstPhoneNumbers.Items)
+							foreach (ListViewItem item in this.lstPhoneNumbers.Items)
 							{
-								((ListViewItem)obj).SubItems.Add("");
+								item.SubItems.Add("");
 							}
 							this.cmbFieldName.Items.Add(this.txtFieldname.Text);
 							this.cmbFieldName.Text = this.txtFieldname.Text;
 							this.cmbFieldName.SelectedIndex = this.cmbFieldName.Items.Count - 1;
 							this.groupBox15.Enabled = true;
 							this.btnLoadValueFromFile.Enabled = true;
-							for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k = num2 + 1)
+							for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k++)
 							{
 								if (!this.cmbCustomField.Items.Contains(this.lstPhoneNumbers.Columns[k].Text) && this.lstPhoneNumbers.Columns[k].Text != "Message Preview")
 								{
 									this.cmbCustomField.Items.Add(this.lstPhoneNumbers.Columns[k].Text);
 								}
-								num2 = k;
 							}
 							this.txtFieldname.Text = "";
 						}
@@ -362,12 +335,7 @@ namespace BulkSMSSender
 					if (this.txtFieldValue.Text.Trim().Length > 0)
 					{
 						this.lstPhoneNumbers.Items[this.vh].SubItems[this.cmbFieldName.SelectedIndex + 1].Text = this.txtFieldValue.Text;
-						Dictionary<string, int> dictionary = this.vars;
-						string key = this.cmbFieldName.Text;
-						mainFrm mainFrm = this;
-						int num = mainFrm.vh + 1;
-						mainFrm.vh = num;
-						dictionary[key] = num;
+						this.vars[this.cmbFieldName.Text] = ++this.vh;
 						this.txtFieldValue.Text = "";
 						this.lblNumberCount.Text = this.lstPhoneNumbers.Items.Count.ToString();
 					}
@@ -441,9 +409,9 @@ namespace BulkSMSSender
 						{
 							int index = this.lstPhoneNumbers.Columns["Status"].Index;
 							this.lstPhoneNumbers.Columns.RemoveByKey("Status");
-							foreach (object obj in this.lstPhoneNumbers.Items)
+							foreach (ListViewItem item in this.lstPhoneNumbers.Items)
 							{
-								((ListViewItem)obj).SubItems.RemoveAt(index);
+								item.SubItems.RemoveAt(index);
 							}
 						}
 						for (int i = 1; i < this.lstPhoneNumbers.Columns.Count; i++)
@@ -474,23 +442,16 @@ namespace BulkSMSSender
 			string result = "";
 			if (key != "")
 			{
-				char[] array = key.ToCharArray();
-				int i = 0;
-				int num = 0;
-				int num2 = array.Length;
-				while (i < num2)
+				char[] chars = key.ToCharArray();
+				for (int i = 0; i < chars.Length; i++)
 				{
 					// Each character code c becomes c * (1 + length), and the cast to char keeps
 					// only the low 16 bits. For example, "ab" (length 2) turns 'a' = 97 into 291.
 					// An empty key returns an empty string.
-					num = (int)array[i];
-					num += num * num2;
-					array[i] = (char)num;
-					int num3 = i;
-					i = num3 + 1;
+					int code = chars[i];
+					chars[i] = (char)(code + code * chars.Length);
 				}
-				result = new string(array);
-				array = null;
+				result = new string(chars);
 			}
 			return result;
 		}
@@ -547,38 +508,35 @@ namespace BulkSMSSender
 					this.cmbCustomField.Items.Clear();
 					try
 					{
-						int num = 0;
-						string text = "";
-						int num2 = 0;
-						int num3 = 0;
+						int rows = 0;
+						string cell = "";
+						int cells = 0;
 						using (StreamReader streamReader = new StreamReader(openFileDialog.FileName))
 						{
-							num = this.lstPhoneNumbers.Items.Count;
-							string text2;
+							string line;
 							// Header lines up to the asterisk line become columns. Blank lines are
 							// skipped. "Phone Numbers" is left out of cmbFieldName, so combo index
 							// i maps to list column i + 1.
-							while ((text2 = streamReader.ReadLine()) != null && text2 != "**************************************")
+							while ((line = streamReader.ReadLine()) != null && line != "**************************************")
 							{
 								Application.DoEvents();
-								if (text2 != "")
+								if (line != "")
 								{
-									this.lstPhoneNumbers.Columns.Add(text2, text2, 130);
-									this.cmbCustomField.Items.Add(text2);
-									if (text2 != "Phone Numbers")
+									this.lstPhoneNumbers.Columns.Add(line, line, 130);
+									this.cmbCustomField.Items.Add(line);
+									if (line != "Phone Numbers")
 									{
-										this.cmbFieldName.Items.Add(text2);
+										this.cmbFieldName.Items.Add(line);
 									}
 								}
 							}
-							num = 0;
-							while ((text2 = streamReader.ReadLine()) != null)
+							while ((line = streamReader.ReadLine()) != null)
 							{
 								Application.DoEvents();
-								if (text2 == "####################################")
+								if (line == "####################################")
 								{
-									text = "";
-									num3 = 0;
+									cell = "";
+									cells = 0;
 									// stoploading is checked only at a row boundary, so Stop takes
 									// effect after the current row. DoEvents lets the Stop
 									// button's click run during the loop.
@@ -587,28 +545,25 @@ namespace BulkSMSSender
 										break;
 									}
 								}
-								else if (text2 == "--------------------------------------")
+								else if (line == "--------------------------------------")
 								{
-									// num3 counts the cells seen in the current row. The first
+									// cells counts the cells seen in the current row. The first
 									// cell creates a new row, and later cells are added as
 									// sub-items of the last row added. A row must therefore start
 									// with its first cell before any sub-items can attach.
-									if (num3 == 0)
+									if (cells == 0)
 									{
-										this.lstPhoneNumbers.Items.Add(text);
-										text = "";
-										num2 = num;
-										num = num2 + 1;
-										num2 = num3;
-										num3 = num2 + 1;
+										this.lstPhoneNumbers.Items.Add(cell);
+										cell = "";
+										rows++;
+										cells++;
 									}
 									else
 									{
-										this.lstPhoneNumbers.Items[num - 1].SubItems.Add(text);
-										this.lstPhoneNumbers.Items[num - 1].EnsureVisible();
-										text = "";
-										num2 = num3;
-										num3 = num2 + 1;
+										this.lstPhoneNumbers.Items[rows - 1].SubItems.Add(cell);
+										this.lstPhoneNumbers.Items[rows - 1].EnsureVisible();
+										cell = "";
+										cells++;
 									}
 								}
 								else
@@ -616,7 +571,7 @@ namespace BulkSMSSender
 									// A cell that spans several lines is joined without line
 									// breaks. For example, "Hi" and "there" saved on two lines
 									// reload as "Hithere".
-									text += text2;
+									cell += line;
 								}
 							}
 						}
@@ -654,13 +609,9 @@ namespace BulkSMSSender
 				this.SavePanel.BringToFront();
 				this.SavePanel.Visible = true;
 				this.checkedListBox1.Items.Clear();
-				int i = 0;
-				int num;
-				while (i < this.lstPhoneNumbers.Columns.Count)
+				foreach (ColumnHeader column in this.lstPhoneNumbers.Columns)
 				{
-					this.checkedListBox1.Items.Add(this.lstPhoneNumbers.Columns[i].Text);
-					num = i;
-					i = num + 1;
+					this.checkedListBox1.Items.Add(column.Text);
 				}
 				return;
 			}
@@ -671,7 +622,6 @@ namespace BulkSMSSender
 		{
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.OverwritePrompt = true;
-			string extension = GatewayClass.Extension;
 			saveFileDialog.Filter = "Bulk SMS File(" + GatewayClass.Extension + ")|" + GatewayClass.Extension;
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -695,18 +645,15 @@ namespace BulkSMSSender
 		{
 			try
 			{
-				string text = path;
-				if (File.Exists(text))
+				if (File.Exists(path))
 				{
 					// The file is deleted first, so the appending writer starts from an empty
 					// file.
-					File.Delete(text);
+					File.Delete(path);
 				}
-				using (StreamWriter streamWriter = new StreamWriter(text, true))
+				using (StreamWriter streamWriter = new StreamWriter(path, true))
 				{
-					int i = 0;
-					int num;
-					while (i < this.lstPhoneNumbers.Columns.Count)
+					for (int i = 0; i < this.lstPhoneNumbers.Columns.Count; i++)
 					{
 						Application.DoEvents();
 						// The header line for column i comes from the i-th entry in
@@ -714,16 +661,12 @@ namespace BulkSMSSender
 						// headers in the same order, so the two must have the same count and
 						// order.
 						streamWriter.WriteLine(this.checkedListBox1.Items[i].ToString());
-						num = i;
-						i = num + 1;
 					}
 					streamWriter.WriteLine("**************************************");
-					int j = 0;
-					while (j < this.lstPhoneNumbers.Items.Count)
+					for (int j = 0; j < this.lstPhoneNumbers.Items.Count; j++)
 					{
 						Application.DoEvents();
-						int k = 0;
-						while (k < this.lstPhoneNumbers.Columns.Count)
+						for (int k = 0; k < this.lstPhoneNumbers.Columns.Count; k++)
 						{
 							Application.DoEvents();
 							// Each cell is read on the UI thread through a synchronous Invoke, so
@@ -746,12 +689,8 @@ namespace BulkSMSSender
 								}
 							}));
 							streamWriter.WriteLine("--------------------------------------");
-							num = k;
-							k = num + 1;
 						}
 						streamWriter.WriteLine("####################################");
-						num = j;
-						j = num + 1;
 					}
 					Application.DoEvents();
 				}
@@ -804,10 +743,10 @@ namespace BulkSMSSender
 				List<string> list = new List<string>();
 				List<int> indexes = new List<int>();
 				List<string> colIndexes = new List<string>();
-				List<Excel_Import.iList> list2 = new List<Excel_Import.iList>();
-				List<string> list3 = new List<string>();
+				List<iList> rows = new List<iList>();
+				List<string> numbers = new List<string>();
 				string message = "";
-				int num = 0;
+				int columnNumber = 0;
 				int from = 0;
 				int to = 0;
 				this.gsv = new GetSheets();
@@ -815,13 +754,13 @@ namespace BulkSMSSender
 				// The dialog fills list, indexes and colIndexes through the ref arguments.
 				// CreateCustomMessage then uses them, together with the message, column number and
 				// row range read back from the form, to add rows to the list.
-				customsmsFrm customsmsFrm = new customsmsFrm(ref this.lstPhoneNumbers, ref list, ref indexes, ref colIndexes, ref message, ref this.gsv);
-				customsmsFrm.ShowDialog();
-				message = customsmsFrm.message;
-				num = customsmsFrm.columnnumber;
-				from = customsmsFrm.from;
-				to = customsmsFrm.to;
-				this.gsv.CreateCustomMessage(ref this.lstPhoneNumbers, ref this.lblNumberCount, list, message, indexes, colIndexes, num, ref list3, ref list2, this.checkBox2.Checked, to, from, numberOnly);
+				customsmsFrm dialog = new customsmsFrm(ref this.lstPhoneNumbers, ref list, ref indexes, ref colIndexes, ref message, ref this.gsv);
+				dialog.ShowDialog();
+				message = dialog.message;
+				columnNumber = dialog.columnnumber;
+				from = dialog.from;
+				to = dialog.to;
+				this.gsv.CreateCustomMessage(ref this.lstPhoneNumbers, ref this.lblNumberCount, list, message, indexes, colIndexes, columnNumber, ref numbers, ref rows, this.checkBox2.Checked, to, from, numberOnly);
 				// gsv is set to null once closed, so btnStopNumber_Click's null check skips it.
 				this.gsv.Close();
 				this.gsv = null;
@@ -919,7 +858,7 @@ namespace BulkSMSSender
 					// early while loading runs.
 					GlobalVariables.IsBusy = true;
 					this.checkBox2.Enabled = false;
-					ThreadStart threadStart = (ThreadStart)delegate()
+					ThreadStart threadStart = delegate()
 					{
 						try
 						{
@@ -1005,12 +944,7 @@ namespace BulkSMSSender
 				// and two phones checked, checking a third is turned back to unchecked.
 				if (e.CurrentValue == CheckState.Unchecked && this.lstPhoneListMain.CheckedItems.Count == GlobalVariables.AllowForPort)
 				{
-					MessageBox.Show(string.Concat(new object[]
-					{
-						"You can select only ",
-						GlobalVariables.AllowForPort,
-						" Mobile Phones in this version."
-					}), "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("You can select only " + GlobalVariables.AllowForPort + " Mobile Phones in this version.", "Bulk SMS Sender", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					e.NewValue = CheckState.Unchecked;
 					this.keepCheckState(e);
 				}
