@@ -244,9 +244,9 @@ namespace BulkSMSSender
                 return;
             }
 
-            settingsFrm obj = new settingsFrm();
-            obj.ShowDialog();
-            obj.Dispose();
+            settingsFrm settings = new settingsFrm();
+            settings.ShowDialog();
+            settings.Dispose();
 
             try
             {
@@ -281,9 +281,9 @@ namespace BulkSMSSender
                 MessageBox.Show("Process is busy, Please wait...", "Busy/Wait", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            logFrm obj = new logFrm(this);
-            obj.ShowDialog();
-            obj.Dispose();
+            logFrm log = new logFrm(this);
+            log.ShowDialog();
+            log.Dispose();
         }
 
         private void buynowToolStripMenuItem_Click(object sender, EventArgs e)
@@ -549,45 +549,42 @@ namespace BulkSMSSender
                 return;
             }
 
-            int Count = 0;
             string str = txtSMSText.Text;
-            // str2 is the last character; an extended character ("^{}[~]`|€") there counts twice.
-            string str2 = txtSMSText.Text.Substring(txtSMSText.Text.Length - 1);
-            int num2 = 0;
-            Count = str.Length;
+            // lastChar is the last character; an extended character ("^{}[~]`|€") there counts twice.
+            string lastChar = str.Substring(str.Length - 1);
+            int parts = 0;
+            int Count = str.Length;
 
-            if ("^{}[~]`|€".Contains(str2))
+            if ("^{}[~]`|€".Contains(lastChar))
             {
                 Count++;
             }
 
             if (Count == 0) return;
 
-            if (IsEnglishText(str, str2))
+            if (IsEnglishText(str, lastChar))
             {
                 this.lblEncoding.Text = "Encoding : ASCII";
                 // 7-bit parts hold 160 characters alone or 153 each when split. For 200 characters
                 // this gives ceil(200 / 153) = 2 parts.
-                num2 = (Count <= 160) ? 1 : Convert.ToInt32(Math.Ceiling((double)(((double)Count) / 153.0)));
-                this.lblSMSCount.Text = "SMS Part : " + num2;
+                parts = (Count <= 160) ? 1 : (int)Math.Ceiling(Count / 153.0);
+                this.lblSMSCount.Text = "SMS Part : " + parts;
                 this.lblMaxChars.Text = "Max Chars per SMS : 160";
-                if (num2 > 1)
+                if (parts > 1)
                 {
                     this.lblMaxChars.Text = "Max Chars per SMS : 153";
                 }
                 if (Count > 160)
                 {
-                    // 0x99 is 153, the per-part size once split. For 200 characters, 200 % 153 =
-                    // 47, so "Chars left" shows 153 - 47 = 106; for 306, the parts are full and it
-                    // shows 0.
-                    int num3 = Count % 0x99;
-                    this.lblSMSChars.Text = "Chars left : " + (0x99 - num3) % 0x99;
+                    // 153 is the per-part size once split. For 200 characters, 200 % 153 = 47, so
+                    // "Chars left" shows 153 - 47 = 106; for 306, the parts are full and it shows 0.
+                    this.lblSMSChars.Text = "Chars left : " + (153 - Count % 153) % 153;
                     this.label20.Text = "     PLAIN SMS TEXT : " + Count;
                     return;
                 }
                 if (Count <= 160)
                 {
-                    this.lblSMSChars.Text = "Chars left : " + (160L - Count);
+                    this.lblSMSChars.Text = "Chars left : " + (160 - Count);
                     this.label20.Text = "     PLAIN SMS TEXT : " + Count;
                 }
             }
@@ -596,25 +593,23 @@ namespace BulkSMSSender
                 this.lblEncoding.Text = "Encoding : Unicode";
                 // Unicode parts hold 70 characters alone or 67 each when split. For 100 characters
                 // this gives ceil(100 / 67) = 2 parts.
-                num2 = (Count <= 70) ? 1 : Convert.ToInt32(Math.Ceiling((double)(((double)Count) / 67.0)));
-                this.lblSMSCount.Text = "SMS Part : " + num2;
+                parts = (Count <= 70) ? 1 : (int)Math.Ceiling(Count / 67.0);
+                this.lblSMSCount.Text = "SMS Part : " + parts;
                 this.lblMaxChars.Text = "Max Chars per SMS : 70";
 
-                if (num2 > 1) this.lblMaxChars.Text = "Max Chars per SMS : 67";
+                if (parts > 1) this.lblMaxChars.Text = "Max Chars per SMS : 67";
 
                 if (Count > 70)
                 {
-                    // 0x43 is 67. For 100 characters, 100 % 67 = 33, so "Chars left" shows 67 - 33
-                    // = 34.
-                    int num4 = Count % 0x43;
-                    this.lblSMSChars.Text = "Chars left : " + (0x43 - num4) % 0x43;
+                    // For 100 characters, 100 % 67 = 33, so "Chars left" shows 67 - 33 = 34.
+                    this.lblSMSChars.Text = "Chars left : " + (67 - Count % 67) % 67;
                     this.label20.Text = "     SPECIAL SMS TEXT : " + Count;
                     return;
 
                 }
                 if (Count <= 70)
                 {
-                    this.lblSMSChars.Text = "Chars left : " + (70L - Count);
+                    this.lblSMSChars.Text = "Chars left : " + (70 - Count);
                     this.label20.Text = "     SPECIAL SMS TEXT : " + Count;
                 }
             }
@@ -626,11 +621,12 @@ namespace BulkSMSSender
             int length = this.txtEditSMS.Text.Length;
             if (length > 160)
             {
-                // This counter uses a flat 160 per SMS. For 350 characters, num2 = 2 and num3 =
-                // 30, so the label reads "130 CHARACTERS LEFT" and "3 SMS"; 320 reads 0 and 2 SMS.
-                int num2 = (length - 1) / 160;
-                int num3 = (length - 1) % 160 + 1;
-                this.label28.Text = "SMS text (" + (160 - num3) + " CHARACTERS LEFT) " + (1 + num2) + " SMS";
+                // This counter uses a flat 160 per SMS. For 350 characters, fullParts = 2 and
+                // lastPart = 30, so the label reads "130 CHARACTERS LEFT" and "3 SMS"; 320 reads 0
+                // and 2 SMS.
+                int fullParts = (length - 1) / 160;
+                int lastPart = (length - 1) % 160 + 1;
+                this.label28.Text = "SMS text (" + (160 - lastPart) + " CHARACTERS LEFT) " + (1 + fullParts) + " SMS";
             }
             else if (length <= 160)
             {
@@ -754,7 +750,7 @@ namespace BulkSMSSender
 
         private void textBox3_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) StopEditing();
+            if (e.KeyCode == Keys.Return) StopEditing();
         }
 
         private void listView1_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
