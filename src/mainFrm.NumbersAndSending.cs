@@ -234,7 +234,6 @@ namespace BulkSMSSender
                     // Any other extension is read as a spreadsheet. The field lists are rebuilt
                     // from the columns present before ExcelReader fills the list. "Number" is
                     // offered as a placeholder but not as a field name.
-                    List<string> unique = new List<string>();
                     lstPhoneNumbers.Invoke((MethodInvoker)(() =>
                     {
                         lstPhoneNumbers.Items.Clear();
@@ -254,7 +253,6 @@ namespace BulkSMSSender
                             }
                             catch { }
                         }
-                        bool chval = false;
                         ExcelReader ER = new ExcelReader();
                         ER.ReadFromExcelFile(lstPhoneNumbers, filename);
                     }));
@@ -361,9 +359,7 @@ namespace BulkSMSSender
                         foreach (ColumnHeader lv in lstPhoneNumbers.Columns){
                             if (lv.Text == lberr)
                             {
-                                var newval = "<" + lberr + ">";
-                                String replaceWith = "";
-                                temp_string = temp_string.Replace(newval, replaceWith);
+                                temp_string = temp_string.Replace("<" + lberr + ">", "");
                             }
                         }
                     }
@@ -388,7 +384,6 @@ namespace BulkSMSSender
             {
                 string line;
                 string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\smstemplate.log";
-                int i = 0;
                 int k = 0;
                 using (StreamReader st = new StreamReader(path))
                 {
@@ -396,7 +391,6 @@ namespace BulkSMSSender
                     {
                         if (line == "--------------------------------------")
                         {
-                            i = cmbTemplate.Items.Count;
                             k = 0;
                         }
                         if (line != "--------------------------------------")
@@ -670,7 +664,7 @@ namespace BulkSMSSender
             }
         }
 
-        private bool IsblacKNumber(int i)
+        private bool IsBlackListed(int i)
         {
             bool isB = false;
             int stind = 0;
@@ -704,7 +698,7 @@ namespace BulkSMSSender
         /// <summary>
         /// Collects rows from `from` up to but not including `to`, and advances countSet once per
         /// row, whether it is sent or not. This runs on the UI thread, so the nested Invoke in
-        /// IsblacKNumber runs inline.
+        /// IsBlackListed runs inline.
         /// </summary>
         private List<MessageList> getRecipientsList(int from, int to)
         {
@@ -716,7 +710,7 @@ namespace BulkSMSSender
             {
                 for (int i = from; i < to; i++)
                 {
-                    if (IsblacKNumber(i))
+                    if (IsBlackListed(i))
                     {
                         countSet++;
                         continue;
@@ -749,8 +743,8 @@ namespace BulkSMSSender
         {
             
             countSet = 0;
-            int listLeft, remainSendto, listPerDevive;
-            listPerDevive = recpList / deviceList; // Seperates Equal Number of List for Each Device
+            int remainSendto, listPerDevice;
+            listPerDevice = recpList / deviceList; // Seperates Equal Number of List for Each Device
             remainSendto = recpList % deviceList;  // Remaning Number of List to Send  
             finalList.Clear();
             try
@@ -765,7 +759,7 @@ namespace BulkSMSSender
                     // getRecipientsList moves countSet forward for every row it looks at, blocked
                     // ones included. So each phone's range starts where the previous one stopped,
                     // and a blocked row still uses up a slot in that phone's share.
-                    device.addAllNumber(getRecipientsList(countSet, listPerDevive + countSet));
+                    device.addAllNumber(getRecipientsList(countSet, listPerDevice + countSet));
                 }
               
                 // remainSendto is always smaller than the number of phones, so one pass hands out
@@ -779,7 +773,7 @@ namespace BulkSMSSender
                             break;
                        //checking black listed number
                        //blocking that number from sending.
-                        if (IsblacKNumber(countSet))
+                        if (IsBlackListed(countSet))
                         {
                             countSet++;
                             continue;
@@ -838,7 +832,6 @@ namespace BulkSMSSender
                 GlobalVariables.isAllDeviceConnected = false;
                 if (!allSetToStart())
                     return;
-                int count = lstPhoneNumbers.Items.Count;
                 int index = 0;
                 // index becomes 1 if any row has no message yet. The user can then fill only the
                 // empty rows.
@@ -892,12 +885,10 @@ namespace BulkSMSSender
                         catch { break; }
                     }
                 }
-                int stind1 = 0;
                 if (!lstPhoneListMain.Columns.ContainsKey("SMS_Status"))
                 {
 
                     lstPhoneListMain.Columns.Add("SMS_Status", "SMS_Status", 175);
-                    stind1 = lstPhoneListMain.Columns["SMS_Status"].Index;
                     foreach (ListViewItem lvi in lstPhoneListMain.Items)
                         lvi.SubItems.Add("");
                 }
@@ -906,7 +897,6 @@ namespace BulkSMSSender
                     lstPhoneListMain.Columns.RemoveByKey("SMS_Status");
 
                     lstPhoneListMain.Columns.Add("SMS_Status", "SMS_Status", 175);
-                    stind1 = lstPhoneListMain.Columns["SMS_Status"].Index;
 
                     {
                         foreach (ListViewItem lvi in lstPhoneListMain.Items)
@@ -917,8 +907,6 @@ namespace BulkSMSSender
 
 
 
-                List<string> RecipientsList = new List<string>();
-                List<MessageList> MessageLists = new List<MessageList>();
                 List<string> ipConnection = new List<string>();
                 this.idDevice = new List<string>();
                 rtfErrorTraceLog.Text = "Sending data to Modem App...";
@@ -1039,7 +1027,6 @@ namespace BulkSMSSender
                         // The payload is a JSON array of objects with Number and Text keys.
                         // Renaming the MessageList properties changes what the phone receives.
                         string json = JsonConvert.SerializeObject(message[i].getEntries());
-                        var jsonValue = json;
                         btnAddNumber.Invoke((MethodInvoker)(() =>
                         {
                             label1.Text = label1.Text + "\nSending SMS..." + message[i].getDevice() + " Count : " + message[i].getEntries().Count;
@@ -1052,7 +1039,7 @@ namespace BulkSMSSender
                         // only closing the connection marks the end of the JSON.
                         NetworkStream sendStream = clients[i].GetStream();
                         UTF8Encoding encoder = new UTF8Encoding();
-                        Byte[] sendBytes = encoder.GetBytes(jsonValue);
+                        Byte[] sendBytes = encoder.GetBytes(json);
                         sendStream.Write(sendBytes, 0, sendBytes.Length);
                         // Each phone holds the run for at least five seconds before its connection
                         // is closed.
