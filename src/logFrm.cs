@@ -27,9 +27,9 @@ namespace BulkSMSSender
             CancelButton = btnClose;
 
             List<string> record = new List<string>();
-            if (File.Exists(frm.LogFilePsth))
+            if (File.Exists(frm.LogFilePath))
             {
-                foreach (string line in File.ReadAllLines(frm.LogFilePsth))
+                foreach (string line in File.ReadAllLines(frm.LogFilePath))
                 {
                     if (line != "--------------------------------------")
                     {

@@ -697,7 +697,7 @@ namespace BulkSMSSender
 
             // The file is opened in append mode. Each record is the number, a timestamp, the
             // status, the message and a dashed separator.
-            using (StreamWriter sw = new StreamWriter(LogFilePsth, true))
+            using (StreamWriter sw = new StreamWriter(LogFilePath, true))
             {
                 // The list view is read inside Invoke, on the UI thread. Invoke blocks until the
                 // delegate ends, so the writer is still open when the lines are written.
@@ -721,7 +721,7 @@ namespace BulkSMSSender
         public void logfileError(int count, string message, string status)
         {
 
-            using (StreamWriter sw = new StreamWriter(LogFilePsth, true))
+            using (StreamWriter sw = new StreamWriter(LogFilePath, true))
             {
                 btnAddNumber.Invoke(new MethodInvoker(delegate()
                 {

@@ -419,7 +419,7 @@ namespace BulkSMSSender
 
         #region "Copy to clipboard numbers"
 
-        internal string LogFilePsth = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Printing.log";
+        internal string LogFilePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Printing.log";
 
         ListViewItem.ListViewSubItem lvisub = null;
 
@@ -512,7 +512,7 @@ namespace BulkSMSSender
                     else
                     {
                         string[] valueArray = subreg.GetValueNames();
-                        string vala = "";
+                        string number = "";
 
                         if (GlobalVariables.BlockedNumbers == null)
                         {
@@ -522,13 +522,13 @@ namespace BulkSMSSender
                         // ignored. Empty data is skipped, and a number already in the list is not
                         // added again. The list is only added to and never cleared, so numbers
                         // loaded earlier stay in it.
-                        foreach (string yu in valueArray)
+                        foreach (string valueName in valueArray)
                         {
-                            vala = subreg.GetValue(yu, "").ToString();
-                            if (vala == null || vala == "")
+                            number = subreg.GetValue(valueName, "").ToString();
+                            if (number == null || number == "")
                                 continue;
-                            if (!GlobalVariables.BlockedNumbers.Contains(vala))
-                                GlobalVariables.BlockedNumbers.Add(vala);
+                            if (!GlobalVariables.BlockedNumbers.Contains(number))
+                                GlobalVariables.BlockedNumbers.Add(number);
                         }
                     }
 
@@ -573,8 +573,6 @@ namespace BulkSMSSender
                 cmbTemplate.Items.Clear();
 
                 string str;
-                string msgTemplatedata = "";
-                int a = 0;
                 int b = 0;
                 using (var reader = new StreamReader(new FileStream(templateFile, FileMode.Open, FileAccess.Read)))
                 {
@@ -586,7 +584,6 @@ namespace BulkSMSSender
                     {
                         if (str == "--------------------------------------")
                         {
-                            msgTemplatedata = "";
                             b = 0;
                         }
                         if (str != "--------------------------------------")
@@ -596,10 +593,7 @@ namespace BulkSMSSender
                             if (b == 0)
                             {
                                 cmbTemplate.Items.Add(str);
-                                a++;
                             }
-                            else
-                                msgTemplatedata += str;
                             b++;
                         }
                     }
