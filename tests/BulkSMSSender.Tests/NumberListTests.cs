@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BulkSMSSender.Tests
 {
-    /// <summary>Jobs 4, 8 and 16: adding numbers by hand, removing them, filtering by status.</summary>
+    /// <summary>Adding numbers by hand, removing them, filtering by status.</summary>
     public class NumberListTests
     {
         /// <summary>Types numbers and a name and presses Add, as the user does.</summary>

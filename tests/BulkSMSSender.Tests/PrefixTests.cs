@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BulkSMSSender.Tests
 {
-    /// <summary>Job 11: country prefix applied, swapped and undone; countries added, edited, deleted.</summary>
+    /// <summary>Country prefix applied, swapped and undone; countries added, edited, deleted.</summary>
     public class PrefixTests
     {
         [Fact]

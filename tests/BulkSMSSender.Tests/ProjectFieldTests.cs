@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BulkSMSSender.Tests
 {
-    /// <summary>Jobs 7 and 10: saving and opening a project (.bss), custom fields.</summary>
+    /// <summary>Saving and opening a project (.bss), custom fields.</summary>
     public class ProjectFieldTests
     {
         const string Cell = "--------------------------------------", Row = "####################################";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace BulkSMSSender.Tests
 {
-    /// <summary>Jobs 12, 14 and 20: editing one row, composing and applying the SMS, closing.</summary>
+    /// <summary>Editing one row, composing and applying the SMS, closing.</summary>
     public class SmsTests
     {
         const string Text = "Hi <Name> (<Phone Numbers>), the sale starts on Monday at ten sharp.";
