@@ -134,8 +134,7 @@ namespace BulkSMSSender
                     // Whole entries only: an empty status is not in the list.
                     if (!("," + statusesNo).Contains("," + lstPhoneNumbers.Items[i].SubItems[stind].Text + ","))
                         continue;
-                    ListViewItem I = lstPhoneNumbers.Items[i];
-                    lstPhoneNumbers.Items[I.Index].Remove();
+                    lstPhoneNumbers.Items[i].Remove();
                     lblNumberCount.Text = lstPhoneNumbers.Items.Count.ToString();
                     Application.DoEvents();
 

@@ -258,9 +258,9 @@ namespace BulkSMSSender
                     CountryInfoClass.FillCountryByName(ref cmbPrefix); //Fill Country with name
                 }
             }
-            catch (Exception xx)
+            catch (Exception ex)
             {
-                MessageBox.Show(xx.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -357,8 +357,7 @@ namespace BulkSMSSender
                     {
                         if (stoploading) { break; }
 
-                        ListViewItem x = lstPhoneNumbers.SelectedItems[i];
-                        lstPhoneNumbers.Items[x.Index].Remove();
+                        lstPhoneNumbers.SelectedItems[i].Remove();
                         lblNumberCount.Text = lstPhoneNumbers.Items.Count.ToString();
                         // DoEvents keeps the window painting during a long removal and gives
                         // stoploading a chance to change between rows.

@@ -352,14 +352,14 @@ namespace BulkSMSSender
                 int i = 0;
                 while (i < cmbCustomField.Items.Count)
                 {
-                    string lberr;
+                    string field;
                     try
                     {
-                        lberr = cmbCustomField.Items[i].ToString();
-                        foreach (ColumnHeader lv in lstPhoneNumbers.Columns){
-                            if (lv.Text == lberr)
+                        field = cmbCustomField.Items[i].ToString();
+                        foreach (ColumnHeader column in lstPhoneNumbers.Columns){
+                            if (column.Text == field)
                             {
-                                temp_string = temp_string.Replace("<" + lberr + ">", "");
+                                temp_string = temp_string.Replace("<" + field + ">", "");
                             }
                         }
                     }
@@ -530,14 +530,14 @@ namespace BulkSMSSender
                             {
                                 lstPhoneNumbers.Invoke((MethodInvoker)(() =>
                                 {
-                                    var wvar = cmbCustomField.Items[i].ToString();
-                                    foreach (ColumnHeader riw in lstPhoneNumbers.Columns)
+                                    var field = cmbCustomField.Items[i].ToString();
+                                    foreach (ColumnHeader column in lstPhoneNumbers.Columns)
                                     {
-                                        if (riw.Text == wvar)
+                                        if (column.Text == field)
                                         {
-                                            var temp = "<" + wvar + ">";
-                                            var inserttovar = lstPhoneNumbers.Items[valueforcolum].SubItems[riw.Index].Text;
-                                            message = message.Replace(temp, inserttovar);
+                                            var placeholder = "<" + field + ">";
+                                            var value = lstPhoneNumbers.Items[valueforcolum].SubItems[column.Index].Text;
+                                            message = message.Replace(placeholder, value);
                                         }
                                     }
                                 }));
