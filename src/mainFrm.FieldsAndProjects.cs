@@ -312,6 +312,7 @@ namespace BulkSMSSender
 			{
 				if (this.cmbFieldName.Text != "" && this.cmbFieldName.Text != "Select Column")
 				{
+					this.btnLoadValueFromFile.Enabled = true;
 					// Restores the per-field row cursor. An unknown name throws
 					// KeyNotFoundException, which is swallowed, so vh keeps its previous value.
 					this.vh = this.vars[this.cmbFieldName.Text];

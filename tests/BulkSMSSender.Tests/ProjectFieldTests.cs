@@ -138,6 +138,7 @@ namespace BulkSMSSender.Tests
             Assert.Equal(new[] { "11111", "22222", "33333" }, NumberListTests.Column(frm, 0));
 
             Ui.Get<ComboBox>(frm, "cmbFieldName").SelectedItem = "City";
+            Assert.True(Ui.Get<Button>(frm, "btnLoadValueFromFile").Enabled);
             Ui.Click(frm, "btnDeleteField_Click");
             Assert.Equal(new[] { "Phone Numbers", "Message Preview" }, Headers(frm));
             Assert.All(Cells(frm), r => Assert.Equal(2, r.Length));
